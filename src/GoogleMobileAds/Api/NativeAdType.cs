@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// The only native ad type defined here.
+    /// </summary>
+    public enum NativeAdType {
+        CustomTemplate
+    }
+}
