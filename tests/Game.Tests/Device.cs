@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A fresh install started on main_home, driven through Play's commands.</summary>
+public abstract class Device : IDisposable
+{
+	protected readonly StringWriter output = new StringWriter();
+	protected readonly Session play;
+	readonly string dir = Path.Combine(Path.GetTempPath(), "saladbar-test-" + Guid.NewGuid().ToString("N"));
+
+	protected Device()
+	{
+		UnityEngine.Random.InitState(7);
+		Debug.messages.Clear();
+		play = new Session(dir, output);
+	}
+
+	public void Dispose()
+	{
+		Assert.DoesNotContain(Debug.messages, m => m.StartsWith("error:"));
+		if (Directory.Exists(dir)) Directory.Delete(dir, true);
+	}
+
+	protected void Run(params string[] lines) { foreach (string l in lines) play.Run(l); }
+	protected static GameObject Obj(string path) { return Host.Find(path, false); }
+	protected static string Text(string path) { return Obj(path).GetComponent<UILabel>().text; }
+	protected static bool On(string path) { return Obj(path).activeInHierarchy; }
+	protected static T Script<T>(string path) where T : Component { return Obj(path).GetComponent<T>(); }
+	/// <summary>Moves a saved DateTime.ToBinary date back by some days, as if they had passed.</summary>
+	protected static void DaysPass(string key, int days)
+	{
+		DateTime d = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString(key)));
+		PlayerPrefs.SetString(key, d.AddDays(-days).ToBinary().ToString());
+	}
+}
