@@ -176,6 +176,19 @@ public class Session
 		public Dictionary<string, string> objects = new Dictionary<string, string>();
 		public Dictionary<string, string> prefs = new Dictionary<string, string>();
 		public Dictionary<AudioSource, int> sounds = new Dictionary<AudioSource, int>();
+		public HashSet<string> services = new HashSet<string>();
+	}
+
+	/// <summary>What the outside services hold: Google Play, the banner ad, the store.</summary>
+	static IEnumerable<string> Services()
+	{
+		var gp = com.games.apps.main.MainPanelActivity.ctx;
+		yield return "google play: " + (gp.signedIn ? "signed in" : "signed out") + (gp.shownList == null ? "" : ", showing " + gp.shownList);
+		foreach (string a in gp.unlocked.Distinct()) yield return "google play: achievement " + a + " unlocked";
+		foreach (var kv in gp.steps) yield return "google play: achievement " + kv.Key + " at " + kv.Value + " steps";
+		for (int i = 0; i < gp.scores.Count; i++) yield return "google play: score " + gp.scores[i].Value + " on " + gp.scores[i].Key + " (#" + (i + 1) + ")";
+		foreach (var kv in gp.savedGames) yield return "google play: saved game " + kv.Key + " = " + kv.Value.Replace("\n", " ").Replace("\r", "").Trim();
+		yield return "banner ad: " + (GoogleMobileAds.Api.BannerView.onScreen == null ? "hidden" : "shown");
 	}
 
 	static Shot Snapshot()
@@ -189,6 +202,7 @@ public class Session
 			foreach (AudioSource a in g.GetComponents<AudioSource>()) s.sounds[a] = a.played.Count;
 		}
 		foreach (string k in PlayerPrefs.Keys) s.prefs[k] = PlayerPrefs.Show(k);
+		s.services.UnionWith(Services());
 		return s;
 	}
 
@@ -209,6 +223,7 @@ public class Session
 			a.sounds.TryGetValue(kv.Key, out int n);
 			foreach (AudioClip c in kv.Key.played.Skip(n)) output.WriteLine("sound " + (c == null ? "(none)" : c.name) + " on " + Host.PathOf(kv.Key.gameObject));
 		}
+		foreach (string line in b.services) if (!a.services.Contains(line)) output.WriteLine(line);
 		foreach (var kv in b.prefs)
 			if (!a.prefs.TryGetValue(kv.Key, out string old) || old != kv.Value) output.WriteLine("prefs " + kv.Key + " = " + kv.Value);
 	}

@@ -15,6 +15,8 @@ public static partial class Scenes
 		GameObject home = Node("home");
 		home.Add<setAllKeys_saladBar>();
 		home.Add<manager>();
+		home.Add<Achievements>();
+		home.Add<home_new>();
 
 		Daily_Bonus_Controller bonus = home.Add<Daily_Bonus_Controller>();
 		bonus.homeCoinLbl = Label("UI Root/coins/total_coins").gameObject;

@@ -49,6 +49,9 @@ public static partial class Scenes
 		if (GameObject.Find("Engine") != null) return;
 		GameObject engine = new GameObject("Engine");
 		Object.DontDestroyOnLoad(engine);
+		engine.Add<LeaderboardScript_New>();
+		engine.Add<saveDataNew>();
+		engine.Add<adtest>();
 	}
 
 	/// <summary>The effects player, the background music and the camera every scene has.</summary>

@@ -123,7 +123,7 @@ public class Achievements : MonoBehaviour
     void callAchieveMent()
     {
         //new customer
-        if (PlayerPrefsX.GetBool("complete_1Level"))
+        if (PlayerPrefsX.GetBool("firstTymCompleteLevel"))
         {
             LSN.reportAchievement("achievement_new_customer");
             LSN.reportAchievement("achievement_first_level");

@@ -13,7 +13,10 @@ namespace UnityEngine
 		internal AndroidJavaObject(object target) { this.target = target; }
 
 		/// <summary>The Java classes that stand-ins answer for, by their full Java name.</summary>
-		public static readonly Dictionary<string, Type> classes = new Dictionary<string, Type>();
+		public static readonly Dictionary<string, Type> classes = new Dictionary<string, Type>
+		{
+			{ "com.games.apps.main.MainPanelActivity", typeof(com.games.apps.main.MainPanelActivity) },
+		};
 
 		object Run(string methodName, object[] args)
 		{

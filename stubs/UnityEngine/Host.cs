@@ -64,6 +64,7 @@ namespace UnityEngine
 			roots.Clear(); coroutines.Clear(); destroys.Clear(); invokes.Clear(); posted.Clear();
 			frame = 0; time = realtime = 0; Time.timeScale = 1f; pendingScene = null; quitRequested = false;
 			Application.persistentDataPath = dataPath;
+			System.IO.Directory.CreateDirectory(dataPath);
 			Application.loadedLevelName = "";
 			PlayerPrefs.Reload();
 			AudioListener.volume = 1f;

@@ -17,6 +17,8 @@ public abstract class Device : IDisposable
 	{
 		UnityEngine.Random.InitState(7);
 		Debug.messages.Clear();
+		com.games.apps.main.MainPanelActivity.ctx = new com.games.apps.main.MainPanelActivity();
+		GoogleMobileAds.Api.BannerView.onScreen = null;
 		play = new Session(dir, output);
 	}
 
@@ -25,6 +27,9 @@ public abstract class Device : IDisposable
 		Assert.DoesNotContain(Debug.messages, m => m.StartsWith("error:"));
 		if (Directory.Exists(dir)) Directory.Delete(dir, true);
 	}
+
+	protected static com.games.apps.main.MainPanelActivity GooglePlay { get { return com.games.apps.main.MainPanelActivity.ctx; } }
+	protected static string DataFile(string name) { return Path.Combine(Application.persistentDataPath, name); }
 
 	protected void Run(params string[] lines) { foreach (string l in lines) play.Run(l); }
 	protected static GameObject Obj(string path) { return Host.Find(path, false); }
