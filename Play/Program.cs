@@ -153,9 +153,9 @@ public class Session
 		PlayerPrefs.Save();
 	}
 
-	static string State(GameObject go)
+	static string State(GameObject go, bool own = false)
 	{
-		var parts = new List<string> { go.activeInHierarchy ? "on" : (go.activeSelf ? "hidden" : "off") };
+		var parts = new List<string> { go.activeSelf && (own || go.activeInHierarchy) ? "on" : (go.activeSelf ? "hidden" : "off") };
 		if (go.tag != "Untagged") parts.Add("tag " + go.tag);
 		UILabel label = go.GetComponent<UILabel>();
 		if (label != null) parts.Add("\"" + label.text + "\"");
@@ -188,6 +188,7 @@ public class Session
 		foreach (var kv in gp.steps) yield return "google play: achievement " + kv.Key + " at " + kv.Value + " steps";
 		for (int i = 0; i < gp.scores.Count; i++) yield return "google play: score " + gp.scores[i].Value + " on " + gp.scores[i].Key + " (#" + (i + 1) + ")";
 		foreach (var kv in gp.savedGames) yield return "google play: saved game " + kv.Key + " = " + kv.Value.Replace("\n", " ").Replace("\r", "").Trim();
+		for (int i = 0; i < Billing.BillingService.purchases.Count; i++) yield return "store: purchase #" + (i + 1) + " " + Billing.BillingService.purchases[i];
 		yield return "banner ad: " + (GoogleMobileAds.Api.BannerView.onScreen == null ? "hidden" : "shown");
 	}
 
@@ -198,7 +199,7 @@ public class Session
 		{
 			string p = Host.PathOf(g), key = p;
 			for (int i = 2; s.objects.ContainsKey(key); i++) key = p + "#" + i;
-			s.objects[key] = State(g);
+			s.objects[key] = State(g, true);
 			foreach (AudioSource a in g.GetComponents<AudioSource>()) s.sounds[a] = a.played.Count;
 		}
 		foreach (string k in PlayerPrefs.Keys) s.prefs[k] = PlayerPrefs.Show(k);

@@ -9,6 +9,7 @@ public static partial class Scenes
 	public static void Register()
 	{
 		Host.RegisterScene("main_home", MainHome);
+		Host.RegisterScene("levelScreen_saladbar", LevelScreenSaladBar);
 	}
 
 	/// <summary>The object at path, made with any missing parents; the last part's active state as given.</summary>
@@ -52,6 +53,7 @@ public static partial class Scenes
 		engine.Add<LeaderboardScript_New>();
 		engine.Add<saveDataNew>();
 		engine.Add<adtest>();
+		engine.Add<TestleaderBoard>();
 	}
 
 	/// <summary>The effects player, the background music and the camera every scene has.</summary>

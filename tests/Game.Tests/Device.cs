@@ -19,6 +19,7 @@ public abstract class Device : IDisposable
 		Debug.messages.Clear();
 		com.games.apps.main.MainPanelActivity.ctx = new com.games.apps.main.MainPanelActivity();
 		GoogleMobileAds.Api.BannerView.onScreen = null;
+		Billing.BillingService.purchases.Clear();
 		play = new Session(dir, output);
 	}
 
