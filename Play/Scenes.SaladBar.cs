@@ -8,6 +8,30 @@ public static partial class Scenes
 		Engine();
 		SoundAndCamera();
 		InAppOffers();
+		LevelPrompts();
+		level_saladBar levels = Node("UI Root/levels").Add<level_saladBar>();
+		for (int i = 1; i <= 60; i++) Node("UI Root/levels/Grid/level_" + i);
+	}
+
+	/// <summary>level_buy_panel: the item prompts of gated levels, the no-coin prompt and the coin packs.</summary>
+	static void LevelPrompts()
+	{
+		showLevelPrompt_saladBar slp = Node("UI Root/level_buy_panel").Add<showLevelPrompt_saladBar>();
+		UIPanel Panel(string name) { return Node("UI Root/level_buy_panel/" + name).Add<UIPanel>(); }
+		slp.prompt_level4 = Panel("prompt_level4");
+		slp.prompt_level11 = Panel("prompt_level11");
+		slp.prompt_level16 = Panel("prompt_level16");
+		slp.prompt_level21 = Panel("prompt_level21");
+		slp.prompt_level27 = Panel("prompt_level27");
+		slp.prompt_level31 = Panel("prompt_level31");
+		slp.prompt_level40 = Panel("prompt_level40");
+		slp.prompt_level45 = Panel("prompt_level45");
+		slp.prompt_trans = Panel("prompt_trans");
+		slp.prompt_nocoin = Panel("prompt_nocoin");
+		slp.prompt_exit = Panel("prompt_exit");
+		slp.BuyCoins = Panel("BuyCoins");
+		for (int i = 1; i <= 6; i++) Label("UI Root/level_buy_panel/BuyCoins/Page_1/InApp" + i + "/buy_btn/Label");
+		slp.total_coins = Label("UI Root/level_buy_panel/total_coins", PlayerPrefs.GetInt("Total_Cash").ToString()).gameObject;
 	}
 
 	/// <summary>The add-time and multiplier prompts of NewInApp.</summary>

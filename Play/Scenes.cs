@@ -10,6 +10,7 @@ public static partial class Scenes
 	{
 		Host.RegisterScene("main_home", MainHome);
 		Host.RegisterScene("levelScreen_saladbar", LevelScreenSaladBar);
+		Host.RegisterScene("saladBar_gameplay", SaladBarGameplay);
 	}
 
 	/// <summary>The object at path, made with any missing parents; the last part's active state as given.</summary>
@@ -68,6 +69,7 @@ public static partial class Scenes
 		nsc.bgAudio.gameObject.Add<changeRandomBGSOUND>().bgMusics = new[] { Clip("bgMusic") };
 
 		GameObject cam = Node("Main Camera");
+		cam.transform.position = new Vector3(0, 0, -10);
 		cam.tag = "MainCamera";
 		cam.Add<Camera>().aspect = 16f / 9f;
 		GameObject bg = Node("background");

@@ -1243,7 +1243,7 @@ public class DataEntry_saladBar : MonoBehaviour {
 			candy3_count=10;
 			fry_count=14;
 			customerWithOrder1=0;
-			customerWithOrder2=0;
+			customerWithOrder2=1;
 			customerWithOrder3=34;
 			break;
 		

@@ -44,7 +44,7 @@ public class InGamePudding_saladbar : MonoBehaviour {
 	
 	IEnumerator false_coinlblAnim()
 	{
-		yield return new WaitForSeconds(0.4f);
+		yield return new WaitForSecondsRealtime(0.4f);
 		// All three warnings are hidden, whichever button triggered the flash.
 		PuddingBuy_inGame.transform.FindChild("prompt2/Page_2/buy candy1/No_coinAnim").gameObject.SetActive(false);
 		PuddingBuy_inGame.transform.FindChild("prompt2/Page_2/buy candy2/No_coinAnim").gameObject.SetActive(false);

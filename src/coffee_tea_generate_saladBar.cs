@@ -51,7 +51,7 @@ public class coffee_tea_generate_saladBar : MonoBehaviour {
 		}
 		if (transform.name == "beer_place1")
 		{
-			if(PlayerPrefs.GetInt("coldrinkCount_saladBar")>=1)
+			if(PlayerPrefs.GetInt("frenchFryCount_saladBar")>=1)
 			{
 				generate_beer1_onTap();
 			}

@@ -24,7 +24,7 @@ public class dusbin_charges_forth : MonoBehaviour
 		yield return new WaitForSeconds(0f);
 		// No charge at all when the level cash is below the fee, so the balance never goes
 		// negative here; the bar is still refreshed.
-		if (onCashClick_forth.currentCashAmount >= charger_amount)
+		if (onCashClick_saladBar.currentCashAmount >= charger_amount)
 		{
 			charge.SetActive(true);
 			yield return new WaitForSeconds(0.6f);
@@ -38,8 +38,8 @@ public class dusbin_charges_forth : MonoBehaviour
 			// would give.
 			for (int i = charger_amount; i > 0; i--)
 			{
-				onCashClick_forth.currentCashAmount--;
-				current_cash.GetComponent<UILabel>().text = onCashClick_forth.currentCashAmount.ToString();
+				onCashClick_saladBar.currentCashAmount--;
+				current_cash.GetComponent<UILabel>().text = onCashClick_saladBar.currentCashAmount.ToString();
 			}
 		}
 		fillBarFunction();
@@ -50,7 +50,7 @@ public class dusbin_charges_forth : MonoBehaviour
 	{
 		// Fraction of the level maximum, e.g. 350 of 500 gives 0.7; a zero maximum yields infinity
 		// or NaN.
-		barFill_value = (float)onCashClick_forth.currentCashAmount / (float)manager.levelMaximumMoney;
+		barFill_value = (float)onCashClick_saladBar.currentCashAmount / (float)manager.levelMaximumMoney;
 		barFill.GetComponent<UI2DSprite>().fillAmount = barFill_value;
 		star_active();
 	}

@@ -341,14 +341,14 @@ public class loadLevels_saladBar : MonoBehaviour {
 		level_saladBar.selected_level = System.Convert.ToInt32(levelCompletePrompt.transform.FindChild("prompt/level_no").gameObject.GetComponent<UILabel>().text);
 		level_saladBar.selected_level++;
 		
-		chkLevel();
+		chkLevel(SLP);
 	}
 
 	/// <summary>
 	/// Loads the level in selected_level only if its unlock flag (index selected_level-1) is set.
 	/// Otherwise nothing happens.
 	/// </summary>
-	void chkLevel()
+	public static void chkLevel(showLevelPrompt_saladBar SLP)
 	{
 		levelstardata_saladBar.Level_no_arraySaladBar = PlayerPrefsX.GetIntArray("Level_no_arraySaladBar");
 		if(levelstardata_saladBar.Level_no_arraySaladBar[(level_saladBar.selected_level-1)]!=0)

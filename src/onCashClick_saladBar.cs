@@ -64,8 +64,8 @@ public class onCashClick_saladBar : MonoBehaviour {
 
 
 
-			// Only coins that are still tagged "cash" spawn particles, so a coin that was already
-			// tapped does not play the effect again.
+			// Only coins that are still tagged "cash" are collected here, so a coin that was already
+			// tapped is neither shown nor paid again.
 			if(transform.tag=="cash")
 			{
 				transform.tag="empty";
@@ -74,7 +74,6 @@ public class onCashClick_saladBar : MonoBehaviour {
 				// The particle is unparented so it keeps playing after this coin object is
 				// deactivated at the end of fillbar_anim.
 				transform.FindChild("partical").gameObject.transform.parent = null;
-			}
 				// The object name "1" to "4" picks the customer slot. Tagging that customer
 				// "empty" frees the slot for the generator.
 				switch (transform.gameObject.name ){
@@ -112,6 +111,7 @@ public class onCashClick_saladBar : MonoBehaviour {
 							gameObject.GetComponent<SpriteRenderer>().enabled = false;
 							gameObject.GetComponent<BoxCollider>().enabled = false;
 							break;
+			}
 			}
 				StopCoroutine("time_out_CashClick");
 

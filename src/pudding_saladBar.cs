@@ -189,7 +189,7 @@ public class pudding_saladBar : MonoBehaviour {
 		// dessert's exact name. baked then points to that child.
 		if(coll1.gameObject.tag == "customer")
 		{
-			isCustomerCollide = false;
+			isCustomerCollide = true;
 			currentCustomer = coll1.gameObject;
 			foreach( Transform child in coll1.gameObject.transform.FindChild("order").gameObject.transform)
 			{

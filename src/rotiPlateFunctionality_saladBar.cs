@@ -110,7 +110,7 @@ public class rotiPlateFunctionality_saladBar : MonoBehaviour
 			transform.localScale = initial_scale;
 			
 		} else if (isCollide) {
-			if (currentCustomer != null) {
+			if (currentCustomer != null && baked.tag == "order") {
 				// Serving adds patience to the customer: 20 when the customer is below 80,
 				// otherwise 5.
 				if (currentCustomer.GetComponent<customers_saladBar> ().currentTym >= 80f) {

@@ -159,6 +159,16 @@ public class setAllKeys_saladBar : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("candy3UpgradeNo_saladBar", 0);
 		}
+		// The 60 levels: only level 1 is open, and no level has stars yet.
+		if (!PlayerPrefs.HasKey ("Level_no_arraySaladBar")) {
+			levelstardata_saladBar.Level_no_arraySaladBar = new int[60];
+			levelstardata_saladBar.Level_no_arraySaladBar [0] = 1;
+			PlayerPrefsX.SetIntArray ("Level_no_arraySaladBar", levelstardata_saladBar.Level_no_arraySaladBar);
+		}
+		if (!PlayerPrefs.HasKey ("Level_star_arraySaladBar")) {
+			levelstardata_saladBar.Level_star_arraySaladBar = new int[60];
+			PlayerPrefsX.SetIntArray ("Level_star_arraySaladBar", levelstardata_saladBar.Level_star_arraySaladBar);
+		}
 	}
 	
 	void Update ()

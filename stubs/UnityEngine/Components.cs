@@ -64,6 +64,7 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
+		public bool mute;
 		bool playing;
 		double busyUntil;
 		/// <summary>Every clip this source has played, oldest first.</summary>

@@ -32,6 +32,25 @@ public abstract class Device : IDisposable
 	protected static com.games.apps.main.MainPanelActivity GooglePlay { get { return com.games.apps.main.MainPanelActivity.ctx; } }
 	protected static string DataFile(string name) { return Path.Combine(Application.persistentDataPath, name); }
 
+	/// <summary>Opens a salad bar level and starts it from the level screen.</summary>
+	protected void StartLevel(int level, bool tutorial = false)
+	{
+		PlayerPrefsX.SetBool("isTutorialActive", tutorial);
+		int[] open = PlayerPrefsX.GetIntArray("Level_no_arraySaladBar");
+		open[level - 1] = 1;
+		PlayerPrefsX.SetIntArray("Level_no_arraySaladBar", open);
+		Run("scene levelScreen_saladbar", "send levels level_btn level_" + level, "wait 0.1");
+		Assert.Equal("saladBar_gameplay", Application.loadedLevelName);
+	}
+
+	/// <summary>Waits until the first customer sits with an order shown.</summary>
+	protected GameObject FirstCustomer()
+	{
+		for (int i = 0; i < 300 && (Obj("customer_1") == null || !On("customer_1/order")); i++) Run("wait 0.1");
+		Run("wait 0.1");
+		return Obj("customer_1");
+	}
+
 	protected void Run(params string[] lines) { foreach (string l in lines) play.Run(l); }
 	protected static GameObject Obj(string path) { return Host.Find(path, false); }
 	protected static string Text(string path) { return Obj(path).GetComponent<UILabel>().text; }
