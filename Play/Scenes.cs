@@ -11,6 +11,7 @@ public static partial class Scenes
 		Host.RegisterScene("main_home", MainHome);
 		Host.RegisterScene("levelScreen_saladbar", LevelScreenSaladBar);
 		Host.RegisterScene("saladBar_gameplay", SaladBarGameplay);
+		Host.RegisterScene("store_saladBar", StoreSaladBar);
 	}
 
 	/// <summary>The object at path, made with any missing parents; the last part's active state as given.</summary>

@@ -1128,8 +1128,11 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				rr = rr +1;
 				PlayerPrefs.SetInt("frenchFryCount_saladBar",rr);
 				
-				// Only the badge is updated after a purchase. The price label is rewritten the
-				// next time initial_itemsValues runs.
+				// The next price is shown only while another machine can still be bought.
+				if(PlayerPrefs.GetInt("frenchFryCount_saladBar")<3)
+				{
+					Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy coldDrink/PriceTag/Price").gameObject.GetComponent<UILabel>().text = FryMachine_buyCharge[PlayerPrefs.GetInt("frenchFryCount_saladBar")].ToString();
+				}
 				Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy coldDrink/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetInt("frenchFryCount_saladBar").ToString();
 				
 				if(PlayerPrefs.GetInt("frenchFryCount_saladBar")>=3)
@@ -1422,14 +1425,12 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy lemon tea/upgraded").gameObject.SetActive(true);
 		}
 		
-		// Here the badge is written only while below the cap. At the cap, the badge keeps whatever
-		// text it had before.
+		// The price is written only while below the cap; the badge is written always.
 		if(PlayerPrefs.GetInt("frenchFryCount_saladBar")<3)
 		{
 			Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy coldDrink/PriceTag/Price").gameObject.GetComponent<UILabel>().text = FryMachine_buyCharge[PlayerPrefs.GetInt("frenchFryCount_saladBar")].ToString();
-			Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy coldDrink/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("frenchFryCount_saladBar").ToString();
-			 
 		}
+		Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy coldDrink/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("frenchFryCount_saladBar").ToString();
 		
 		if(PlayerPrefs.GetInt("frenchFryCount_saladBar")>=3)
 		{
