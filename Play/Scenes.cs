@@ -12,6 +12,9 @@ public static partial class Scenes
 		Host.RegisterScene("levelScreen_saladbar", LevelScreenSaladBar);
 		Host.RegisterScene("saladBar_gameplay", SaladBarGameplay);
 		Host.RegisterScene("store_saladBar", StoreSaladBar);
+		Host.RegisterScene("levelScreen_forth", LevelScreenForth);
+		Host.RegisterScene("forth_gameplay", ForthGameplay);
+		Host.RegisterScene("store_forth", StoreForth);
 	}
 
 	/// <summary>The object at path, made with any missing parents; the last part's active state as given.</summary>

@@ -46,9 +46,8 @@ public class InGamePudding_forth : MonoBehaviour {
 	
 	IEnumerator false_coinlblAnim()
 	{
-		// Uses scaled time, and the shop sets Time.timeScale to 0, so this wait does not end while
-		// the shop stays open.
-		yield return new WaitForSeconds(0.4f);
+		// Real time, because the shop sets Time.timeScale to 0 while it is open.
+		yield return new WaitForSecondsRealtime(0.4f);
 		PuddingBuy_inGame.transform.FindChild("prompt2/Page_2/buy candy1/No_coinAnim").gameObject.SetActive(false);
 		PuddingBuy_inGame.transform.FindChild("prompt2/Page_2/buy candy2/No_coinAnim").gameObject.SetActive(false);
 		StopCoroutine("false_coinlblAnim");
@@ -56,9 +55,8 @@ public class InGamePudding_forth : MonoBehaviour {
 	
 	void buyCandy1 ()
 	{
-		// The test is strictly greater, so a player with exactly 250 coins cannot buy; e.g. 300
-		// coins leaves 50 and adds 9 candies.
-		if(PlayerPrefs.GetInt("Total_Cash") > 250)
+		// A player with 250 coins or more can buy; e.g. 300 coins leaves 50 and adds 9 candies.
+		if(PlayerPrefs.GetInt("Total_Cash") >= 250)
 		{
 			NewSoundController.Static.Play_itemBuy ();
 			PlayerPrefs.SetInt("Total_Cash", PlayerPrefs.GetInt("Total_Cash") - 250);
@@ -75,7 +73,7 @@ public class InGamePudding_forth : MonoBehaviour {
 
 	void buyCandy2 ()
 	{
-		if(PlayerPrefs.GetInt("Total_Cash") > 250)
+		if(PlayerPrefs.GetInt("Total_Cash") >= 250)
 		{
 			NewSoundController.Static.Play_itemBuy ();
 			PlayerPrefs.SetInt("Total_Cash", PlayerPrefs.GetInt("Total_Cash") - 250);

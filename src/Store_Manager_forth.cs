@@ -357,15 +357,14 @@ public class Store_Manager_forth : MonoBehaviour {
 		ToggleWidget(2);
 		currentTab = 2;
 		Panel_Bank.SetActive (true);
-		// Coin-pack price strings come from entries 4 to 9 of StoreManagerScript.GooglePrice, in
-		// the order of inApp_coinbuy1 to inApp_coinbuy6. That array must hold at least 10 entries
-		// by the time this tab opens.
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy1/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [4];
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy2/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [5];
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy3/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [6];
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy4/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [7];
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy5/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [8];
-		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy6/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [9];
+		// Coin-pack price strings come from entries 0 to 5 of StoreManagerScript.GooglePrice, in
+		// the order of inApp_coinbuy1 to inApp_coinbuy6, as in the salad bar store.
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy1/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [0];
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy2/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [1];
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy3/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [2];
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy4/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [3];
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy5/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [4];
+		Panel_Bank.transform.FindChild ("Scroll View/Container/Page_1/inApp_coinbuy6/PriceTag/Price").GetComponent<UILabel> ().text = StoreManagerScript.GooglePrice [5];
 
 	}
 

@@ -61,9 +61,8 @@ public class onCashClick_forth : MonoBehaviour {
 
 
     /// <summary>
-    /// Collects the cash by itself when time runs out, after a 1.5 second delay. Unlike a tap, the
-    /// particle step only runs while the tag is still "cash", so a pickup that was already tapped
-    /// does not detach its effect twice.
+    /// Collects the cash by itself when time runs out, after a 1.5 second delay, only while the tag
+    /// is still "cash", so a pickup that was already tapped is neither shown nor paid twice.
     /// </summary>
     private IEnumerator time_out_CashClick() {
         yield return new WaitForSeconds(1.5f);
@@ -76,7 +75,6 @@ public class onCashClick_forth : MonoBehaviour {
             // deactivated. After this the child named "partical" no longer exists under this
             // transform.
             transform.FindChild("partical").gameObject.transform.parent = null;
-        }
 
         switch (transform.gameObject.name) {
             case "1":
@@ -126,6 +124,7 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<SpriteRenderer>().enabled = false;
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
+        }
         }
         StopCoroutine("time_out_CashClick");
     }
