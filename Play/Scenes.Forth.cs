@@ -29,13 +29,7 @@ public static partial class Scenes
 				Node("UI Root/Panel_items/Scroll View/Container/" + c + "/lock", false);
 				return Node("UI Root/Panel_items/Scroll View/Container/" + c);
 			}).ToArray();
-		store.Panel_Upgrades = Node("UI Root/Panel_Upgrades");
-		store.Panel_items = Node("UI Root/Panel_items");
-		store.Panel_Bank = Node("UI Root/Panel_Bank");
-		store.nocoin_prompt = Node("UI Root/nocoin_prompt");
-		store.comboPrompts = Node("UI Root/comboPrompts");
-		store.tabs = Tabs();
-		store.widgets = new[] { store.Panel_Upgrades, store.Panel_items, store.Panel_Bank }.Select(p => p.GetComponent<UIWidget>()).ToArray();
+		WireStore(store);
 	}
 
 	/// <summary>forth_gameplay: one level of the second mode, its HUD, counter and kitchen.</summary>
@@ -55,14 +49,7 @@ public static partial class Scenes
 		InGamePudding_forth shop = Node("UI Root/candyShop").Add<InGamePudding_forth>();
 		shop.pausePrompt = Node("UI Root/Window-Paused", false);
 		shop.black_bg = Node("UI Root/candyShop/shop_bg", false);
-		for (int c = 1; c <= 2; c++)
-		{
-			string card = "UI Root/PuddingBuy_inGame/prompt2/Page_2/buy candy" + c;
-			Node(card + "/Bar");
-			Node(card + "/Badge", false);
-			Label(card + "/Badge/BadgeLabel");
-			Node(card + "/No_coinAnim", false);
-		}
+		CandyCards(2);
 
 		GameObject loader = Node("levelLoader");
 		loader.Add<itemPrices_forth>();
@@ -155,29 +142,11 @@ public static partial class Scenes
 
 	static GameObject ForthCustomer(int n)
 	{
-		return Host.Prefab("customer" + n, c => {
+		return CustomerPrefab<customerOrder_forth, onCashClick_forth, customer_animation_forth>("customer" + n, c => {
 			customers_forth customer = c.Add<customers_forth>();
 			customer.HealthBar_p = Host.Prefab("HealthBar", b => { Child(b, "fill").Add<SpriteRenderer>(); Child(b, "FrontBar"); });
 			customer.green_img = Art("bar_green"); customer.yellow_img = Art("bar_yellow"); customer.red_img = Art("bar_red");
-			c.Add<customerSound_forth>().custSounds = new[] { Clip("hello"), Clip("waiting"), Clip("angry"), Clip("thanks") };
-			c.Add<AudioSource>();
-			c.Add<BoxCollider>();
-			GameObject order = Child(c, "order");
-			order.Add<customerOrder_forth>();
-			for (int i = 1; i <= 3; i++) Child(order, "order" + i).transform.localPosition = new Vector3(i - 2, 1.5f, 0);
-			GameObject pay = Child(c, "customerPayment");
-			pay.tag = "cash";
-			pay.Add<onCashClick_forth>();
-			pay.Add<GUIText>();
-			pay.Add<SpriteRenderer>();
-			pay.Add<BoxCollider>();
-			Child(Child(pay, "partical", false), "partical", false);
-			Child(pay, "tip").Add<GUIText>();
-			GameObject body = Child(c, "body");
-			body.Add<customer_animation_forth>();
-			body.Add<Animator>();
-			body.Add<SpriteRenderer>();
-			foreach (string face in new[] { "customerImg_happy", "customerImg_normal", "customerImg_sad" }) Child(body, face).Add<SpriteRenderer>();
+			c.Add<customerSound_forth>().custSounds = Voices();
 		});
 	}
 }

@@ -20,7 +20,7 @@ public static partial class Scenes
 			Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s, s == 1);
 			for (int t = 1; t <= 3; t++) Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s + "/str" + t + "/str" + t, false);
 		}
-		Node("UI Root/InGamePanel/pause_btn");
+		Node("UI Root/InGamePanel/pause_btn").Add<scale_in>();
 		Label("UI Root/InGamePanel/remaingCustomer");
 		Label("UI Root/InGamePanel/mint");
 		Label("UI Root/InGamePanel/sec");
@@ -52,15 +52,7 @@ public static partial class Scenes
 		InGamePudding_saladbar shop = Node("UI Root/candyShop").Add<InGamePudding_saladbar>();
 		shop.pausePrompt = Node("UI Root/Window-Paused");
 		shop.black_bg = Node("UI Root/candyShop/shop_bg", false);
-		GameObject puddingBuy = Node("UI Root/PuddingBuy_inGame");
-		for (int c = 1; c <= 3; c++)
-		{
-			string card = "UI Root/PuddingBuy_inGame/prompt2/Page_2/buy candy" + c;
-			Node(card + "/Bar");
-			Node(card + "/Badge", false);
-			Label(card + "/Badge/BadgeLabel");
-			Node(card + "/No_coinAnim", false);
-		}
+		GameObject puddingBuy = CandyCards(3);
 
 		GameObject loader = Node("levelLoader");
 		DataEntry_saladBar data = loader.Add<DataEntry_saladBar>();
@@ -75,6 +67,20 @@ public static partial class Scenes
 		level.PuddingBtn = puddingBtn;
 
 		Kitchen();
+	}
+
+	/// <summary>PuddingBuy_inGame, the candy shop's cards.</summary>
+	static GameObject CandyCards(int candies)
+	{
+		for (int c = 1; c <= candies; c++)
+		{
+			string card = "UI Root/PuddingBuy_inGame/prompt2/Page_2/buy candy" + c;
+			Node(card + "/Bar");
+			Node(card + "/Badge", false);
+			Label(card + "/Badge/BadgeLabel");
+			Node(card + "/No_coinAnim", false);
+		}
+		return Node("UI Root/PuddingBuy_inGame");
 	}
 
 	/// <summary>The order icons by item code, named as the kitchen names what it serves.</summary>
@@ -92,25 +98,36 @@ public static partial class Scenes
 
 	static GameObject Customer(int n)
 	{
-		return Host.Prefab("customer" + n, c => {
+		return CustomerPrefab<customerOrder_saladBar, onCashClick_saladBar, customer_animation_saladBar>("customer" + n, c => {
 			c.tag = "customer";
 			c.Add<customers_saladBar>();
-			c.Add<customerSound_saladBar>().custSounds = new[] { Clip("hello"), Clip("waiting"), Clip("angry"), Clip("thanks") };
+			c.Add<customerSound_saladBar>().custSounds = Voices();
+		});
+	}
+
+	static AudioClip[] Voices() { return new[] { Clip("hello"), Clip("waiting"), Clip("angry"), Clip("thanks") }; }
+
+	/// <summary>A customer: its scripts, the order bubble, the coin it pays with and the body with its faces.</summary>
+	static GameObject CustomerPrefab<TOrder, TCash, TFace>(string name, System.Action<GameObject> scripts)
+		where TOrder : Component, new() where TCash : Component, new() where TFace : Component, new()
+	{
+		return Host.Prefab(name, c => {
+			scripts(c);
 			c.Add<AudioSource>();
 			c.Add<BoxCollider>();
 			GameObject order = Child(c, "order");
-			order.Add<customerOrder_saladBar>();
+			order.Add<TOrder>();
 			for (int i = 1; i <= 3; i++) Child(order, "order" + i).transform.localPosition = new Vector3(i - 2, 1.5f, 0);
 			GameObject pay = Child(c, "customerPayment");
 			pay.tag = "cash";
-			pay.Add<onCashClick_saladBar>();
+			pay.Add<TCash>();
 			pay.Add<GUIText>();
 			pay.Add<SpriteRenderer>();
 			pay.Add<BoxCollider>();
 			Child(Child(pay, "partical", false), "partical", false);
 			Child(pay, "tip").Add<GUIText>();
 			GameObject body = Child(c, "body");
-			body.Add<customer_animation_saladBar>();
+			body.Add<TFace>();
 			body.Add<Animator>();
 			body.Add<SpriteRenderer>();
 			foreach (string face in new[] { "customerImg_happy", "customerImg_normal", "customerImg_sad" }) Child(body, face).Add<SpriteRenderer>();

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 public static partial class Scenes
@@ -17,19 +18,8 @@ public static partial class Scenes
 	static void LevelPrompts()
 	{
 		showLevelPrompt_saladBar slp = Node("UI Root/level_buy_panel").Add<showLevelPrompt_saladBar>();
-		UIPanel Panel(string name) { return Node("UI Root/level_buy_panel/" + name).Add<UIPanel>(); }
-		slp.prompt_level4 = Panel("prompt_level4");
-		slp.prompt_level11 = Panel("prompt_level11");
-		slp.prompt_level16 = Panel("prompt_level16");
-		slp.prompt_level21 = Panel("prompt_level21");
-		slp.prompt_level27 = Panel("prompt_level27");
-		slp.prompt_level31 = Panel("prompt_level31");
-		slp.prompt_level40 = Panel("prompt_level40");
-		slp.prompt_level45 = Panel("prompt_level45");
-		slp.prompt_trans = Panel("prompt_trans");
-		slp.prompt_nocoin = Panel("prompt_nocoin");
-		slp.prompt_exit = Panel("prompt_exit");
-		slp.BuyCoins = Panel("BuyCoins");
+		foreach (var field in typeof(showLevelPrompt_saladBar).GetFields().Where(f => f.FieldType == typeof(UIPanel)))
+			field.SetValue(slp, Node("UI Root/level_buy_panel/" + field.Name).Add<UIPanel>());
 		for (int i = 1; i <= 6; i++) Label("UI Root/level_buy_panel/BuyCoins/Page_1/InApp" + i + "/buy_btn/Label");
 		slp.total_coins = Label("UI Root/level_buy_panel/total_coins", PlayerPrefs.GetInt("Total_Cash").ToString()).gameObject;
 	}

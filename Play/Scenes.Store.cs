@@ -12,15 +12,18 @@ public static partial class Scenes
 		StorePanels(new[] { 4, 4, 4, 2 },
 			new[] { "Page_1/buy toster", "Page_1/buy honey tea", "Page_1/buy lemon tea", "Page_1/buy coldDrink", "Page_1/buy cupcake",
 				"Page_1/buy yellow", "Page_1/buy red", "Page_1/buy salad", "Page_2/buy gugiya", "Page_2/buy corn", "Page_2/buy_plate" });
-		store.Panel_Upgrades = Node("UI Root/Panel_Upgrades");
-		store.Panel_items = Node("UI Root/Panel_items");
-		store.Panel_Bank = Node("UI Root/Panel_Bank");
-		store.nocoin_prompt = Node("UI Root/nocoin_prompt");
-		store.comboPrompts = Node("UI Root/comboPrompts");
-		store.tabs = Tabs();
-		store.widgets = new[] { store.Panel_Upgrades, store.Panel_items, store.Panel_Bank }.Select(p => p.GetComponent<UIWidget>()).ToArray();
-		store.fontColor = new Color32(255, 255, 255, 255);
-		store.fontHighlightColor = new Color32(255, 200, 0, 255);
+		WireStore(store);
+	}
+
+	/// <summary>The inspector fields both stores share, by their names.</summary>
+	static void WireStore(MonoBehaviour store)
+	{
+		foreach (string f in new[] { "Panel_Upgrades", "Panel_items", "Panel_Bank", "nocoin_prompt", "comboPrompts" })
+			store.GetType().GetField(f).SetValue(store, Node("UI Root/" + f));
+		store.GetType().GetField("tabs").SetValue(store, Tabs());
+		store.GetType().GetField("widgets").SetValue(store, new[] { "Panel_Upgrades", "Panel_items", "Panel_Bank" }.Select(p => Node("UI Root/" + p).GetComponent<UIWidget>()).ToArray());
+		store.GetType().GetField("fontColor").SetValue(store, new Color32(255, 255, 255, 255));
+		store.GetType().GetField("fontHighlightColor").SetValue(store, new Color32(255, 200, 0, 255));
 	}
 
 	static UIButton[] Tabs()

@@ -51,6 +51,14 @@ public abstract class Device : IDisposable
 		return Obj("customer_1");
 	}
 
+	/// <summary>Marks everything a customer ordered as served and returns the coin it leaves.</summary>
+	protected int ServeAll(GameObject customer)
+	{
+		foreach (Transform item in customer.transform.Find("order")) if (item.tag == "order") item.tag = "ordered";
+		Run("wait 0.1");
+		return int.Parse(Obj("1").GetComponent<GUIText>().text);
+	}
+
 	protected void Run(params string[] lines) { foreach (string l in lines) play.Run(l); }
 	protected static GameObject Obj(string path) { return Host.Find(path, false); }
 	protected static string Text(string path) { return Obj(path).GetComponent<UILabel>().text; }

@@ -143,9 +143,7 @@ public class ForthTests : Device
 		StartForth(1);
 		Run("wait 8");
 		GameObject c = Obj("customer_1");
-		foreach (Transform item in c.transform.Find("order")) item.tag = item.tag == "order" ? "ordered" : item.tag;
-		Run("wait 0.1");
-		int amount = int.Parse(Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
 		Assert.Equal(c.transform.Find("order").Cast<Transform>().Where(t => t.tag == "ordered")
 			.Sum(t => Script<itemPrices_forth>("levelLoader").itemPRICES(t.name, 0)), amount);
 		manager.levelMaximumMoney = amount;
@@ -163,9 +161,7 @@ public class ForthTests : Device
 		StartForth(1);
 		Run("wait 8");
 		GameObject c = Obj("customer_1");
-		foreach (Transform item in c.transform.Find("order")) item.tag = item.tag == "order" ? "ordered" : item.tag;
-		Run("wait 0.1");
-		int amount = int.Parse(Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
 		manager.levelMaximumMoney = amount;
 		Run("click 1");
 		GameObject otherCoin = new GameObject("2") { tag = "cash" };

@@ -96,11 +96,9 @@ public class LevelPlayTests : Device
 		StartLevel(2);
 		GameObject c = FirstCustomer();
 		c.GetComponent<customers_saladBar>().currentTym = 70;
-		foreach (Transform item in c.transform.Find("order")) if (item.tag == "order") item.tag = "ordered";
-		Run("wait 0.1");
-		int expected = c.transform.Find("order").Cast<Transform>().Where(t => t.tag == "ordered")
-			.Sum(t => 15 + Script<itemPrices_saladBar>("levelLoader").itemPRICES(t.name, 1));
-		Assert.Equal(expected.ToString(), Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
+		Assert.Equal(c.transform.Find("order").Cast<Transform>().Where(t => t.tag == "ordered")
+			.Sum(t => 15 + Script<itemPrices_saladBar>("levelLoader").itemPRICES(t.name, 1)), amount);
 		Assert.Equal("customerDone", Obj("level_1/customer1").tag);
 		Assert.Equal(10 + 2 - 2, Script<itemPrices_saladBar>("levelLoader").itemPRICES("roti", 1));
 	}
@@ -110,9 +108,7 @@ public class LevelPlayTests : Device
 	{
 		StartLevel(2);
 		GameObject c = FirstCustomer();
-		foreach (Transform item in c.transform.Find("order")) item.tag = item.tag == "order" ? "ordered" : item.tag;
-		Run("wait 0.1");
-		int amount = int.Parse(Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
 		Run("click 1", "wait 1");
 		Assert.Equal(amount.ToString(), Text("current_cash"));
 		Assert.Equal(1000 + amount, PlayerPrefs.GetInt("Total_Cash"));
@@ -125,9 +121,7 @@ public class LevelPlayTests : Device
 	{
 		StartLevel(2);
 		GameObject c = FirstCustomer();
-		foreach (Transform item in c.transform.Find("order")) item.tag = item.tag == "order" ? "ordered" : item.tag;
-		Run("wait 0.1");
-		int amount = int.Parse(Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
 		Run("wait 58");
 		Assert.Equal(amount, onCashClick_saladBar.currentCashAmount);
 		Assert.Equal(1000 + amount, PlayerPrefs.GetInt("Total_Cash"));
@@ -138,10 +132,7 @@ public class LevelPlayTests : Device
 	{
 		StartLevel(2);
 		GameObject c = FirstCustomer();
-		foreach (Transform item in c.transform.Find("order")) item.tag = item.tag == "order" ? "ordered" : item.tag;
-		Script<customers_saladBar>("customer_1").currentTym = 0.5f;
-		Run("wait 0.1");
-		int amount = int.Parse(Obj("1").GetComponent<GUIText>().text);
+		int amount = ServeAll(c);
 		Script<UI2DSprite>("BarFill").fillAmount = 0;
 		manager.levelMaximumMoney = amount;
 		Run("click 1");
@@ -207,6 +198,10 @@ public class LevelPlayTests : Device
 	public void Pause_stops_time_and_resume_restarts_it()
 	{
 		StartLevel(2);
+		Run("send pause_btn OnBtnClick", "wait 0.05");
+		Assert.Equal(1.04f, Obj("pause_btn").transform.localScale.y, 3);
+		Run("wait 0.15");
+		Assert.Equal(1f, Obj("pause_btn").transform.localScale.y, 3);
 		Run("send levelLoader pause_btn", "wait 0.6");
 		Assert.True(On("Window-Paused"));
 		Assert.Equal("Level 2", Text("Window-Paused/prompt/level_no"));
@@ -229,5 +224,7 @@ public class LevelPlayTests : Device
 		Run("send levelLoader inAppCoinBuy1", "wait 0.2");
 		Assert.Equal(2000, PlayerPrefs.GetInt("Total_Cash"));
 		Assert.Equal(0, PlayerPrefs.GetInt("ActualCash"));
+		Run("send levelLoader store_btn", "wait 0.1");
+		Assert.Equal("store_saladBar", Application.loadedLevelName);
 	}
 }
