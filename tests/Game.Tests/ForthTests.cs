@@ -74,11 +74,13 @@ public class ForthTests : Device
 		Run("scene levelScreen_forth");
 		PlayerPrefs.SetInt("Total_Cash", 100000);
 		Run("scene store_forth", "send store ToggleWidgetB");
-		for (int i = 0; i < 5; i++) Run("send store buy_boiler", "send store buy_plate_new");
+		for (int i = 0; i < 5; i++) Run("send store buy_boiler", "send store buy_plate_new", "send store buy_drinkMachine", "send store buy_pizzaMachine");
 		Assert.Equal(3, PlayerPrefs.GetInt("potCount_forth"));
 		Assert.Equal(4, PlayerPrefs.GetInt("plateCount_forth"));
-		Run("send store buy_food2");
-		Assert.True(PlayerPrefsX.GetBool("isfood2Bought_forth"));
+		Assert.Equal(2, PlayerPrefs.GetInt("tea_count_forth"));
+		Assert.Equal(3, PlayerPrefs.GetInt("pizza_count_forth"));
+		Run("send store buy_food2", "send store buy_mainTop1");
+		Assert.True(PlayerPrefsX.GetBool("isfood2Bought_forth") && PlayerPrefsX.GetBool("isTopping1Bought_forth"));
 		int cash = PlayerPrefs.GetInt("Total_Cash");
 		Run("send store buy_rs1", "send store buy_rs1");
 		Assert.Equal(18, PlayerPrefs.GetInt("isCandy1_count_forth"));
@@ -98,6 +100,10 @@ public class ForthTests : Device
 		StoreManagerScript.buyProduct(18);
 		Run("wait 0.1");
 		Assert.Equal(3, PlayerPrefs.GetInt("potCount_forth"));
+		BillingService.PayNextPurchase();
+		StoreManagerScript.buyProduct(19);
+		Run("wait 0.1");
+		Assert.Equal(1000, PlayerPrefs.GetInt("isCandy2_count_forth"));
 		BillingService.PayNextPurchase();
 		StoreManagerScript.buyProduct(1);
 		Run("wait 0.1");

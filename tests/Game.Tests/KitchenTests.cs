@@ -114,13 +114,16 @@ public class KitchenTests : Device
 	public void Candy_bowls_refill_from_stock_and_a_candy_nobody_ordered_plays_the_invalid_sound()
 	{
 		PlayerPrefsX.SetBool("isCandy2_Bought_saladBar", true);
-		PlayerPrefs.SetInt("isCandy2_count_saladBar", 1);
+		PlayerPrefs.SetInt("isCandy2_count_saladBar", 2);
 		StartLevel(2);
 		GameObject c = FirstCustomer();
 		Assert.NotNull(Obj("candy2_Bowl/candy2"));
 		Assert.Null(Obj("candy1_Bowl/candy1"));
 		Run("drag candy2_Bowl/candy2 customer_1", "wait 0.3");
 		Assert.Equal(1, Played("invalidItemTouch"));
+		Run("drag candy2_Bowl/candy2 dustBin", "wait 0.3");
+		Assert.Equal(1, PlayerPrefs.GetInt("isCandy2_count_saladBar"));
+		Assert.NotNull(Obj("candy2_Bowl/candy2"));
 		Run("drag candy2_Bowl/candy2 dustBin", "wait 0.3");
 		Assert.Equal(0, PlayerPrefs.GetInt("isCandy2_count_saladBar"));
 		Assert.Null(Obj("candy2_Bowl/candy2"));
