@@ -28,7 +28,7 @@ public class Session
 	public Session(string dataPath, TextWriter output)
 	{
 		this.output = output;
-		Debug.onError += m => output.WriteLine("error: " + m.Split('\n')[0]);
+		Debug.onError = m => output.WriteLine("error: " + m.Split('\n')[0]);
 		Host.Reset(dataPath);
 		Scenes.Register();
 		Host.Load("main_home");
@@ -43,6 +43,15 @@ public class Session
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string rest = line.Substring(w[0].Length).Trim();
 		var before = Snapshot();
+		bool changes;
+		try { changes = Do(w, rest); }
+		catch (Exception e) when (e is ArgumentException || e is FormatException) { output.WriteLine(e.Message); return; }
+		if (changes) Report(before, Snapshot());
+	}
+
+	/// <summary>Runs one command; false for those that change nothing to report.</summary>
+	bool Do(string[] w, string rest)
+	{
 		switch (w[0])
 		{
 			case "scene": Application.LoadLevel(rest); Host.Step(); Host.Step(); break;
@@ -52,12 +61,12 @@ public class Session
 			case "gui": Gui(rest.Trim('"')); Host.Step(); break;
 			case "key": Input.Press(KeyCode.Escape); Host.Step(); break;
 			case "wait": Host.Wait(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture)); break;
-			case "show": Show(rest); return;
+			case "show": Show(rest); return false;
 			case "prefs": Prefs(w); break;
-			case "quit": Host.quitRequested = true; return;
-			default: output.WriteLine("commands: scene NAME | click PATH | send PATH METHOD [ARG] | drag PATH ONTO | gui LABEL | key escape | wait SECONDS | show PATH | prefs [KEY [VALUE]] | quit"); return;
+			case "quit": Host.quitRequested = true; return false;
+			default: output.WriteLine("commands: scene NAME | click PATH | send PATH METHOD [ARG] | drag PATH ONTO | gui LABEL | key escape | wait SECONDS | show PATH | prefs [KEY [VALUE]] | quit"); return false;
 		}
-		Report(before, Snapshot());
+		return true;
 	}
 
 	string Need(string[] w, int i)

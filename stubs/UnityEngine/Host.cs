@@ -185,7 +185,6 @@ namespace UnityEngine
 					.OrderBy(x => x.GetParameters().Length).FirstOrDefault();
 			return methods[(type, name)] = m;
 		}
-		public static bool Has(MonoBehaviour b, string name) { return Method(b.GetType(), name) != null; }
 
 		/// <summary>Calls a method by name, public or not; a parameterless one also takes a message with an argument.</summary>
 		public static object Invoke(MonoBehaviour b, string name, object arg)

@@ -52,7 +52,8 @@ namespace UnityEngine
 	{
 		/// <summary>Everything logged, oldest first; Play shows errors only.</summary>
 		public static readonly List<string> messages = new List<string>();
-		public static event Action<string> onError;
+		/// <summary>Who is told of each error; one listener, so a new session replaces the last.</summary>
+		public static Action<string> onError;
 		public static void Log(object message) { messages.Add(Convert.ToString(message)); }
 		public static void LogError(object message) { messages.Add("error: " + message); onError?.Invoke(Convert.ToString(message)); }
 	}
