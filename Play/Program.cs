@@ -31,9 +31,7 @@ public class Session
 		Debug.onError = m => output.WriteLine("error: " + m.Split('\n')[0]);
 		Host.Reset(dataPath);
 		Scenes.Register();
-		Host.Load("main_home");
-		Host.Step();
-		output.WriteLine("scene main_home");
+		Run("scene main_home");
 	}
 
 	public void Run(string line)
@@ -82,11 +80,16 @@ public class Session
 		return go;
 	}
 
+	/// <summary>Touches and collisions, as in Unity, involve only enabled colliders.</summary>
+	static bool Solid(GameObject go)
+	{
+		return go.GetComponents<Collider>().Any(c => c.enabled) || go.GetComponents<Collider2D>().Any(c => c.enabled);
+	}
+
 	bool Clickable(GameObject go)
 	{
-		bool ok = go.GetComponents<Collider>().Any(c => c.enabled) || go.GetComponents<Collider2D>().Any(c => c.enabled);
-		if (!ok) output.WriteLine(Host.PathOf(go) + " takes no touch");
-		return ok;
+		if (!Solid(go)) output.WriteLine(Host.PathOf(go) + " takes no touch");
+		return Solid(go);
 	}
 
 	public void Click(string path)
@@ -108,13 +111,14 @@ public class Session
 		Host.Message(go, "OnMouseDown");
 		Input.mousePosition = target.transform.position;
 		Host.Message(go, "OnMouseDrag");
-		foreach (string m in new[] { "OnCollisionEnter", "OnCollisionStay" })
+		bool touching = Solid(target);
+		if (touching) foreach (string m in new[] { "OnCollisionEnter", "OnCollisionStay" })
 		{
 			Host.Message(go, m, new Collision(target));
 			Host.Message(target, m, new Collision(go));
 		}
 		Host.Message(go, "OnMouseUp");
-		if (go && target && go.activeInHierarchy && target.activeInHierarchy)
+		if (touching && go && target && go.activeInHierarchy && target.activeInHierarchy)
 		{
 			Host.Message(go, "OnCollisionExit", new Collision(target));
 			Host.Message(target, "OnCollisionExit", new Collision(go));

@@ -51,21 +51,6 @@ public static partial class Scenes
 		shop.black_bg = Node("UI Root/candyShop/shop_bg", false);
 		CandyCards(2);
 
-		GameObject loader = Node("levelLoader");
-		loader.Add<itemPrices_forth>();
-		loader.Add<DataEntry_forth>().OrderMode_forth = Host.Prefab("OrderMode_forth", root => {
-			string[] foods = { "food1", "food2", "food3" };
-			var names = foods.Concat(foods.SelectMany(f => Enumerable.Range(1, 4).Select(t => f + "+topping" + t)))
-				.Concat(new[] { "pizzaBase", "pizzaBase+topping1", "pizzaBase+topping2", "pizzaBase+topping3", "juice1", "juice2", "candy1", "candy2" });
-			foreach (string item in names)
-			{
-				GameObject icon = Child(root, item);
-				icon.tag = "order";
-				icon.Add<SpriteRenderer>();
-			}
-		});
-		loader.Add<loadLevels_forth>();
-
 		Node("level_1");
 		customer_generator_forth generator = Node("level_1/customers_generate").Add<customer_generator_forth>();
 		generator.customerLeft_lbl = Host.Find("remaingCustomer", false);
@@ -138,6 +123,22 @@ public static partial class Scenes
 		chkPudding_status candies = Node("level_1/candyStatus").Add<chkPudding_status>();
 		candies.gameObject.Add<SpriteRenderer>();
 		candies.candy1_img = Art("candy1"); candies.candy2_img = Art("candy2"); candies.candy12_img = Art("candy12"); candies.candy_notImg = Art("candy_none");
+
+		// The level loader comes after the counter, so its customers see a time-out first.
+		GameObject loader = Node("levelLoader");
+		loader.Add<itemPrices_forth>();
+		loader.Add<DataEntry_forth>().OrderMode_forth = Host.Prefab("OrderMode_forth", root => {
+			string[] foods = { "food1", "food2", "food3" };
+			var names = foods.Concat(foods.SelectMany(f => Enumerable.Range(1, 4).Select(t => f + "+topping" + t)))
+				.Concat(new[] { "pizzaBase", "pizzaBase+topping1", "pizzaBase+topping2", "pizzaBase+topping3", "juice1", "juice2", "candy1", "candy2" });
+			foreach (string item in names)
+			{
+				GameObject icon = Child(root, item);
+				icon.tag = "order";
+				icon.Add<SpriteRenderer>();
+			}
+		});
+		loader.Add<loadLevels_forth>();
 	}
 
 	static GameObject ForthCustomer(int n)

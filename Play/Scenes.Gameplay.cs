@@ -54,6 +54,9 @@ public static partial class Scenes
 		shop.black_bg = Node("UI Root/candyShop/shop_bg", false);
 		GameObject puddingBuy = CandyCards(3);
 
+		// The counter comes before the level loader, so its customers see a time-out first.
+		Kitchen();
+
 		GameObject loader = Node("levelLoader");
 		DataEntry_saladBar data = loader.Add<DataEntry_saladBar>();
 		data.OrderMode_saladBar = OrderItems();
@@ -65,8 +68,6 @@ public static partial class Scenes
 		level.tutorial_panel = tutorial;
 		level.PuddingBuy_inGame = puddingBuy;
 		level.PuddingBtn = puddingBtn;
-
-		Kitchen();
 	}
 
 	/// <summary>PuddingBuy_inGame, the candy shop's cards.</summary>

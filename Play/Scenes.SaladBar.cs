@@ -19,9 +19,9 @@ public static partial class Scenes
 	{
 		showLevelPrompt_saladBar slp = Node("UI Root/level_buy_panel").Add<showLevelPrompt_saladBar>();
 		foreach (var field in typeof(showLevelPrompt_saladBar).GetFields().Where(f => f.FieldType == typeof(UIPanel)))
-			field.SetValue(slp, Node("UI Root/level_buy_panel/" + field.Name).Add<UIPanel>());
+			field.SetValue(slp, Node("UI Root/level_buy_panel/" + field.Name, false).Add<UIPanel>());
 		for (int i = 1; i <= 6; i++) Label("UI Root/level_buy_panel/BuyCoins/Page_1/InApp" + i + "/buy_btn/Label");
-		slp.total_coins = Label("UI Root/level_buy_panel/total_coins", PlayerPrefs.GetInt("Total_Cash").ToString()).gameObject;
+		slp.total_coins = Label("UI Root/level_buy_panel/total_coins").gameObject;
 	}
 
 	/// <summary>The add-time and multiplier prompts of NewInApp.</summary>

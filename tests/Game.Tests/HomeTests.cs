@@ -8,6 +8,7 @@ public class HomeTests : Device
 	public void Manager_writes_defaults_once_and_reads_saved_values_back()
 	{
 		Assert.Equal(1000, PlayerPrefs.GetInt("Total_Cash"));
+		Assert.Contains("prefs Total_Cash = 1000", output.ToString());
 		Assert.True(PlayerPrefs.HasKey("earning_2x") && PlayerPrefs.HasKey("isRateus") && PlayerPrefs.HasKey("xp_value"));
 		PlayerPrefs.SetInt("Total_Cash", 42);
 		Run("scene main_home");

@@ -90,6 +90,18 @@ public class KitchenTests : Device
 	}
 
 	[Fact]
+	public void A_customer_leaving_unserved_takes_no_dish()
+	{
+		StartLevel(2);
+		GameObject c = FirstCustomer();
+		while (c.GetComponent<BoxCollider>().enabled) Run("wait 0.5");
+		string[] ordered = Order(c);
+		ServeWhatIsOrdered(c);
+		Assert.Equal(ordered, Order(c));
+		Assert.Equal(0, Played("invalidItemTouch"));
+	}
+
+	[Fact]
 	public void Dropping_a_dish_in_the_bin_charges_the_level_and_gives_no_patience()
 	{
 		StartLevel(2);

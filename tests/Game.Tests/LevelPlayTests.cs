@@ -15,6 +15,7 @@ public class LevelPlayTests : Device
 		Assert.Equal(150, manager.levelMaximumMoney);
 		Assert.Equal(75, manager.levelTarget);
 		Assert.True(On("BarFill/star1"));
+		Assert.False(On("prompt_level4"));
 		Run("wait 1.05");
 		Assert.Equal("00", Text("mint"));
 		Assert.Equal("59", Text("sec"));
@@ -125,6 +126,19 @@ public class LevelPlayTests : Device
 		Run("wait 58");
 		Assert.Equal(amount, onCashClick_saladBar.currentCashAmount);
 		Assert.Equal(1000 + amount, PlayerPrefs.GetInt("Total_Cash"));
+	}
+
+	[Fact]
+	public void A_customer_partly_served_is_paid_at_time_out()
+	{
+		StartLevel(20);
+		GameObject c = FirstCustomer();
+		Transform[] order = c.transform.Find("order").Cast<Transform>().Where(t => t.tag == "order").ToArray();
+		Assert.True(order.Length > 1);
+		order[0].tag = "ordered";
+		manager.isTimeOut = true;
+		Run("wait 2");
+		Assert.Equal(15 + Script<itemPrices_saladBar>("levelLoader").itemPRICES(order[0].name, 0), onCashClick_saladBar.currentCashAmount);
 	}
 
 	[Fact]
