@@ -271,7 +271,7 @@ public class customer_generator_forth : MonoBehaviour
                     customer1.tag = "filled";
                     customer_1 = Instantiate(custPrefab[characterImgNo - 1]) as GameObject;
                     customer_1.transform.name = "customer_1";
-                    characterImgNo++;
+                    characterImgNo = characterImgNo % 10 + 1;
                 }
                 
                 // The spawn x is -14 or 14, picked at random, so customers enter from either side
@@ -318,7 +318,7 @@ public class customer_generator_forth : MonoBehaviour
                 customer2.tag = "filled";
                 customer_2 = Instantiate(custPrefab[characterImgNo - 1]) as GameObject;
                 customer_2.transform.name = "customer_2";
-                characterImgNo++;
+                characterImgNo = characterImgNo % 10 + 1;
                 
                 int x = Random.Range(0,initial_x.Length);
 
@@ -355,7 +355,7 @@ public class customer_generator_forth : MonoBehaviour
                 customer3.tag = "filled";
                 customer_3 = Instantiate(custPrefab[characterImgNo - 1]) as GameObject;
                 customer_3.transform.name = "customer_3";
-                characterImgNo++;
+                characterImgNo = characterImgNo % 10 + 1;
                 
                 int x = Random.Range(0,initial_x.Length);
                 customerPos3 = new Vector3(initial_x[x] ,1.89f ,0);
@@ -392,7 +392,7 @@ public class customer_generator_forth : MonoBehaviour
                 customer4.tag = "filled";
                 customer_4 = Instantiate(custPrefab[characterImgNo - 1]) as GameObject;
                 customer_4.transform.name = "customer_4";
-                characterImgNo++;
+                characterImgNo = characterImgNo % 10 + 1;
 
                 int x = Random.Range(0,initial_x.Length);
                 customerPos4 = new Vector3(initial_x[x],1.89f,0);

@@ -364,7 +364,7 @@ public class customer_generator_saladBar : MonoBehaviour {
 					// starts walking in on the following frame.
 					customer_1 = Instantiate (custPrefab [characterImgNo-1])as GameObject;
 					customer_1.transform.name = "customer_1";
-					characterImgNo++;
+					characterImgNo = characterImgNo % 10 + 1;
 					
 				}
 				
@@ -413,7 +413,7 @@ public class customer_generator_saladBar : MonoBehaviour {
 				customer2.tag = "filled";
 				customer_2 = Instantiate (custPrefab [characterImgNo-1])as GameObject;
 				customer_2.transform.name = "customer_2";
-				characterImgNo++;
+				characterImgNo = characterImgNo % 10 + 1;
 				
 				int x = Random.Range(0,initial_x.Length);
 				
@@ -454,7 +454,7 @@ public class customer_generator_saladBar : MonoBehaviour {
 				customer3.tag = "filled";
 				customer_3 = Instantiate(custPrefab[characterImgNo-1])as GameObject;
 				customer_3.transform.name = "customer_3";
-				characterImgNo++;
+				characterImgNo = characterImgNo % 10 + 1;
 				
 				int x = Random.Range(0,initial_x.Length);
 				
@@ -496,7 +496,7 @@ public class customer_generator_saladBar : MonoBehaviour {
 				customer4.tag = "filled";
 				customer_4 = Instantiate(custPrefab[characterImgNo-1])as GameObject;
 				customer_4.transform.name = "customer_4";
-				characterImgNo++;
+				characterImgNo = characterImgNo % 10 + 1;
 				
 				int x = Random.Range(0,initial_x.Length);
 				

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// A poured drink the player drags: tea1 to tea3, hotTea or beer. Dropped on a customer whose
 /// order holds that drink ("tea" for every tea station) it is served; dropped on the bin it is
-/// thrown away; anywhere else it goes back to its station.
+/// thrown away, except in the tutorial; anywhere else it goes back to its station.
 /// </summary>
 public class drinkServe_saladBar : MonoBehaviour {
 
@@ -18,6 +18,9 @@ public class drinkServe_saladBar : MonoBehaviour {
 	void Start()
 	{
 		initial_position = transform.position;
+		// The tutorial's step for serving the drink.
+		if (PlayerPrefsX.GetBool("isTutorialActive"))
+			GameObject.Find("levelLoader").GetComponent<loadLevels_saladBar>().tutorial_panel.transform.GetChild(10).gameObject.SetActive(true);
 	}
 
 	void OnMouseDrag()
@@ -83,7 +86,7 @@ public class drinkServe_saladBar : MonoBehaviour {
 				}
 			}
 		}
-		else if (coll.gameObject.tag == "dustBin")
+		else if (coll.gameObject.tag == "dustBin" && !PlayerPrefsX.GetBool("isTutorialActive"))
 		{
 			coll.gameObject.GetComponent<SpriteRenderer>().sprite = openDustbin;
 			baked = coll.gameObject;

@@ -44,6 +44,17 @@ public class KitchenTests : Device
 	}
 
 	[Fact]
+	public void An_upgraded_stove_cooks_sooner_and_burns_later()
+	{
+		PlayerPrefs.SetInt("stoveUpgradeNo_saladBar", 4);
+		StartLevel(2);
+		Run("click roti_Generator", "wait 5.2");
+		Assert.Equal("bread_ready", Script<SpriteRenderer>("bread1").sprite.name);
+		Run("wait 9");
+		Assert.Equal("bread_ready", Script<SpriteRenderer>("bread1").sprite.name);
+	}
+
+	[Fact]
 	public void Ready_bread_goes_onto_the_first_free_plate_of_those_owned()
 	{
 		PlayerPrefs.SetInt("plateCount_saladBar", 2);
@@ -208,7 +219,10 @@ public class KitchenTests : Device
 		c = FirstCustomer();
 		Assert.Equal(new[] { "tea" }, Order(c));
 		Assert.True(On("tutorial/tut_10"));
-		Run("click tea_place1", "drag tea1 customer_1", "wait 0.1", "click 1", "wait 4");
+		Run("click tea_place1", "drag tea1 dustBin");
+		Assert.True(On("tutorial/tut_11"));
+		Assert.NotNull(Obj("tea1"));
+		Run("drag tea1 customer_1", "wait 0.1", "click 1", "wait 4");
 		Assert.True(On("Window-Completed"));
 		Assert.False(PlayerPrefsX.GetBool("isTutorialActive"));
 		Assert.Equal(1, PlayerPrefsX.GetIntArray("Level_no_arraySaladBar")[1]);

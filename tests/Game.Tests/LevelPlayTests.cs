@@ -72,6 +72,21 @@ public class LevelPlayTests : Device
 	}
 
 	[Fact]
+	public void Two_seats_filled_in_one_frame_both_get_a_customer()
+	{
+		StartLevel(46);
+		customer_generator_saladBar generator = Script<customer_generator_saladBar>("customers_generate");
+		generator.StopCoroutine("generate_customer");
+		customer_generator_saladBar.characterImgNo = 10;
+		generator.StartCoroutine("generate_customer3");
+		Run("wait 2");
+		generator.StartCoroutine("generate_customer4");
+		Run("wait 5.1");
+		Assert.NotNull(Obj("customer_3"));
+		Assert.NotNull(Obj("customer_4"));
+	}
+
+	[Fact]
 	public void Patience_runs_out_with_sadder_faces_and_voices_and_the_customer_leaves_unpaid()
 	{
 		StartLevel(2);
