@@ -24,4 +24,12 @@ public class TestleaderBoard : MonoBehaviour {
 	public void x10_btn() { StoreManagerScript.buyProduct(12); }
 
 	public void removeAdds_btn() { StoreManagerScript.buyProduct(14); }
+
+	public void inAppPackBuy1_saladBar() { StoreManagerScript.buyProduct(15); }
+	public void inAppPackBuy2_saladBar() { StoreManagerScript.buyProduct(16); }
+	public void inAppPackBuy3_saladBar() { StoreManagerScript.buyProduct(17); }
+	public void inAppPackBuy1_seaFood() { StoreManagerScript.buyProduct(18); }
+	public void inAppPackBuy2_seaFood() { StoreManagerScript.buyProduct(19); }
+	public void inAppPackBuy3_seaFood() { StoreManagerScript.buyProduct(20); }
+	public void inAppPackBuy4() { StoreManagerScript.buyProduct(21); }
 }

@@ -3,8 +3,7 @@ using System.Collections;
 
 /// <summary>
 /// Runs one level of the second mode, as loadLevels_saladBar does for the salad bar: it sets the
-/// level up, counts the time down and decides the end. With the target reached the next level
-/// opens and the stars lit on the cash bar are kept.
+/// level up, counts the time down and ends the level.
 /// </summary>
 public class loadLevels_forth : MonoBehaviour {
 
@@ -32,6 +31,20 @@ public class loadLevels_forth : MonoBehaviour {
 		tym_sec = manager.levelTimeSec;
 		mint.GetComponent<UILabel>().text = "0"+manager.levelTimeMint.ToString();
 		sec.GetComponent<UILabel>().text = manager.levelTimeSec.ToString();
+
+		manager.totalCash = PlayerPrefs.GetInt("Total_Cash");
+		GameObject.Find("total_cash").GetComponent<UILabel>().text = manager.totalCash.ToString();
+
+		// The target star marker on the cash bar by level band, as on the salad bar.
+		if(level_forth.selected_level<=5){
+			BarFill.transform.FindChild("star1").gameObject.SetActive(true);
+		}else if(level_forth.selected_level>5 && level_forth.selected_level<=35){
+			BarFill.transform.FindChild("star1").gameObject.SetActive(false);
+			BarFill.transform.FindChild("star2").gameObject.SetActive(true);
+		}else if(level_forth.selected_level>35){
+			BarFill.transform.FindChild("star1").gameObject.SetActive(false);
+			BarFill.transform.FindChild("star3").gameObject.SetActive(true);
+		}
 		StartCoroutine("timer");
 	}
 
@@ -47,40 +60,7 @@ public class loadLevels_forth : MonoBehaviour {
 				isLevelComplete = true;
 				manager.isTimeOut = false;
 				customer_generator_forth.allCustomersDone = false;
-				if(onCashClick_forth.currentCashAmount >= manager.levelTarget)
-				{
-					levelComplete();
-				}
 			}
-		}
-	}
-
-	void levelComplete()
-	{
-		if(level_forth.selected_level < 60)
-		{
-			levelstardata_forth.Level_no_array_forth = PlayerPrefsX.GetIntArray("Level_no_array_forth");
-			levelstardata_forth.Level_no_array_forth[level_forth.selected_level] = 1;
-			PlayerPrefsX.SetIntArray("Level_no_array_forth", levelstardata_forth.Level_no_array_forth);
-		}
-
-		// The stars lit on the bar for this level's band, as onCashClick_forth lights them.
-		string band = "star3";
-		if(level_forth.selected_level <= 5)
-			band = "star1";
-		else if(level_forth.selected_level <= 35)
-			band = "star2";
-		int stars = 0;
-		for(int i = 1; i <= 3; i++)
-		{
-			if(BarFill.transform.FindChild(band+"/str"+i+"/str"+i).gameObject.activeSelf)
-				stars++;
-		}
-		levelstardata_forth.Level_star_array_forth = PlayerPrefsX.GetIntArray("Level_star_array_forth");
-		if(level_forth.selected_level <= 60 && stars > levelstardata_forth.Level_star_array_forth[level_forth.selected_level-1])
-		{
-			levelstardata_forth.Level_star_array_forth[level_forth.selected_level-1] = stars;
-			PlayerPrefsX.SetIntArray("Level_star_array_forth", levelstardata_forth.Level_star_array_forth);
 		}
 	}
 

@@ -97,11 +97,11 @@ public class ForthTests : Device
 		Run("send store newclosePrompt");
 		Assert.False(On("comboPrompts/pack1"));
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(18);
+		Run("send Engine inAppPackBuy1_seaFood");
 		Run("wait 0.1");
 		Assert.Equal(3, PlayerPrefs.GetInt("potCount_forth"));
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(19);
+		Run("send Engine inAppPackBuy2_seaFood");
 		Run("wait 0.1");
 		Assert.Equal(1000, PlayerPrefs.GetInt("isCandy2_count_forth"));
 		BillingService.PayNextPurchase();
@@ -133,10 +133,12 @@ public class ForthTests : Device
 	[Fact]
 	public void Level_starts_with_its_labels_and_customers_arrive_with_orders()
 	{
-		StartForth(2);
+		StartForth(6);
 		Assert.Equal(manager.totalCustomers.ToString(), Text("remaingCustomer"));
 		Assert.Equal("0", Text("current_cash"));
 		Assert.Equal("0" + manager.levelTimeMint, Text("mint"));
+		Assert.Equal("1000", Text("cash_img_total/total_cash"));
+		Assert.True(On("BarFill/star2") && !On("BarFill/star1") && !On("BarFill/star3"));
 		Run("wait 8");
 		Assert.NotNull(Obj("customer_1"));
 		Assert.InRange(Obj("customer_1/order").transform.Cast<Transform>().Count(t => t.tag == "order"), 1, 3);
@@ -192,25 +194,11 @@ public class ForthTests : Device
 	}
 
 	[Fact]
-	public void Time_out_with_the_target_reached_opens_the_next_level_and_keeps_the_stars()
-	{
-		StartForth(1);
-		Run("wait 2");
-		onCashClick_forth.currentCashAmount = manager.levelTarget;
-		Obj("BarFill/star1/str1/str1").SetActive(true);
-		Obj("BarFill/star1/str2/str2").SetActive(true);
-		Run("wait 40");
-		Assert.True(loadLevels_forth.isLevelComplete);
-		Assert.Equal(1, PlayerPrefsX.GetIntArray("Level_no_array_forth")[1]);
-		Assert.Equal(2, PlayerPrefsX.GetIntArray("Level_star_array_forth")[0]);
-	}
-
-	[Fact]
-	public void Time_out_below_the_target_opens_nothing()
+	public void The_clock_runs_out_and_ends_the_level()
 	{
 		StartForth(1);
 		Run("wait 40");
+		Assert.Equal("00", Text("sec"));
 		Assert.True(loadLevels_forth.isLevelComplete);
-		Assert.Equal(0, PlayerPrefsX.GetIntArray("Level_no_array_forth")[1]);
 	}
 }

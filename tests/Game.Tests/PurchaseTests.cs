@@ -47,7 +47,7 @@ public class PurchaseTests : Device
 	public void Paid_combo_pack_raises_its_flag()
 	{
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(16);
+		Buttons.inAppPackBuy2_saladBar();
 		Assert.True(StoreManagerScript.isPack2Bought_saladBar && StoreManagerScript.isOnceUpdateValue);
 		StoreManagerScript.isPack2Bought_saladBar = StoreManagerScript.isOnceUpdateValue = false;
 	}

@@ -104,7 +104,7 @@ public class StoreTests : Device
 		Run("send store ToggleWidgetB");
 		Assert.Equal("0", Text(Items + "Page_1/buy coldDrink/Badge/BadgeLabel"));
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(15);
+		Run("send Engine inAppPackBuy1_saladBar");
 		Run("wait 0.1");
 		Assert.Equal(3, PlayerPrefs.GetInt("frenchFryCount_saladBar"));
 		Assert.Equal("3", Text(Items + "Page_1/buy coldDrink/Badge/BadgeLabel"));
@@ -150,9 +150,9 @@ public class StoreTests : Device
 		Assert.Equal(1100, PlayerPrefs.GetInt("Total_Cash"));
 		Assert.Equal("1100", Text("Total_cash"));
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(16);
+		Run("send Engine inAppPackBuy2_saladBar");
 		BillingService.PayNextPurchase();
-		StoreManagerScript.buyProduct(21);
+		Run("send Engine inAppPackBuy4");
 		Run("wait 0.1");
 		Assert.Equal(10000, PlayerPrefs.GetInt("isCandy3_count_saladBar"));
 		Assert.True(PlayerPrefsX.GetBool("isCandy3_Bought_saladBar"));
