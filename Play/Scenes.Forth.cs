@@ -37,15 +37,7 @@ public static partial class Scenes
 	{
 		Engine();
 		SoundAndCamera();
-		UI2DSprite bar = Node("UI Root/InGamePanel/cash_img_current/BarFill").Add<UI2DSprite>();
-		bar.fillAmount = 0;
-		Node("UI Root/InGamePanel/cash_img_current/BarFill/yellow_bar").Add<UI2DSprite>().fillAmount = 0;
-		Node("UI Root/InGamePanel/cash_img_current/BarFill/green_bar").Add<UI2DSprite>().fillAmount = 0;
-		for (int s = 1; s <= 3; s++)
-		{
-			Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s, s == 1);
-			for (int t = 1; t <= 3; t++) Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s + "/str" + t + "/str" + t, false);
-		}
+		CashBar();
 		foreach (string l in new[] { "remaingCustomer", "mint", "sec", "current_cash", "cash_img_total/total_cash" }) Label("UI Root/InGamePanel/" + l);
 		Node("UI Root/InGamePanel/coinAnimationPlace");
 

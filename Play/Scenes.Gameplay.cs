@@ -11,15 +11,7 @@ public static partial class Scenes
 
 		// The HUD, found by name at the level's start.
 		Node("UI Root/InGamePanel");
-		UI2DSprite bar = Node("UI Root/InGamePanel/cash_img_current/BarFill").Add<UI2DSprite>();
-		bar.fillAmount = 0;
-		Node("UI Root/InGamePanel/cash_img_current/BarFill/yellow_bar").Add<UI2DSprite>().fillAmount = 0;
-		Node("UI Root/InGamePanel/cash_img_current/BarFill/green_bar").Add<UI2DSprite>().fillAmount = 0;
-		for (int s = 1; s <= 3; s++)
-		{
-			Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s, s == 1);
-			for (int t = 1; t <= 3; t++) Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s + "/str" + t + "/str" + t, false);
-		}
+		CashBar();
 		Node("UI Root/InGamePanel/pause_btn").Add<scale_in>();
 		Label("UI Root/InGamePanel/remaingCustomer");
 		Label("UI Root/InGamePanel/mint");
@@ -68,6 +60,19 @@ public static partial class Scenes
 		level.tutorial_panel = tutorial;
 		level.PuddingBuy_inGame = puddingBuy;
 		level.PuddingBtn = puddingBtn;
+	}
+
+	/// <summary>The level's cash bar, its fills and the star markers of the three bands.</summary>
+	static void CashBar()
+	{
+		Node("UI Root/InGamePanel/cash_img_current/BarFill").Add<UI2DSprite>().fillAmount = 0;
+		Node("UI Root/InGamePanel/cash_img_current/BarFill/yellow_bar").Add<UI2DSprite>().fillAmount = 0;
+		Node("UI Root/InGamePanel/cash_img_current/BarFill/green_bar").Add<UI2DSprite>().fillAmount = 0;
+		for (int s = 1; s <= 3; s++)
+		{
+			Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s, s == 1);
+			for (int t = 1; t <= 3; t++) Node("UI Root/InGamePanel/cash_img_current/BarFill/star" + s + "/str" + t + "/str" + t, false);
+		}
 	}
 
 	/// <summary>PuddingBuy_inGame, the candy shop's cards.</summary>
