@@ -88,8 +88,9 @@ public class Session
 
 	bool Clickable(GameObject go)
 	{
-		if (!Solid(go)) output.WriteLine(Host.PathOf(go) + " takes no touch");
-		return Solid(go);
+		bool ok = Solid(go);
+		if (!ok) output.WriteLine(Host.PathOf(go) + " takes no touch");
+		return ok;
 	}
 
 	public void Click(string path)

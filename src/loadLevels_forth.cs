@@ -9,7 +9,7 @@ public class loadLevels_forth : MonoBehaviour {
 
 	public static bool isLevelComplete = false;
 	public static bool isStoreOpenInGamePlay = false;
-	private GameObject mint, sec, BarFill;
+	private GameObject mint, sec;
 	private int tym_mint, tym_sec;
 
 	void Start()
@@ -17,7 +17,7 @@ public class loadLevels_forth : MonoBehaviour {
 		isLevelComplete = false;
 		isStoreOpenInGamePlay = false;
 		manager.isTimeOut = false;
-		BarFill = GameObject.Find("BarFill");
+		GameObject BarFill = GameObject.Find("BarFill");
 		mint = GameObject.Find("mint");
 		sec = GameObject.Find("sec");
 

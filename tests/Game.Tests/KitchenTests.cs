@@ -92,7 +92,6 @@ public class KitchenTests : Device
 		else Run("click tea_place1", "drag tea1 customer_1");
 		Assert.Equal(1, Played("invalidItemTouch"));
 		Assert.Equal(Order(c).Length, c.transform.Find("order").Cast<Transform>().Count(t => t.tag == "order"));
-		float patience = c.GetComponent<customers_saladBar>().currentTym;
 		ServeWhatIsOrdered(c);
 		Assert.Empty(Order(c));
 		Run("wait 0.1");
@@ -121,7 +120,6 @@ public class KitchenTests : Device
 		PlateRoti();
 		float patience = c.GetComponent<customers_saladBar>().currentTym;
 		GameObject plate = Obj("roti_plateGenerator/roti");
-		rotiPlateFunctionality_saladBar p = plate.GetComponent<rotiPlateFunctionality_saladBar>();
 		Host.Message(plate, "OnCollisionStay", new Collision(c));
 		Run("drag roti_plateGenerator/roti dustBin");
 		Assert.Null(Obj("roti_plateGenerator/roti"));
