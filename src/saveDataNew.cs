@@ -115,7 +115,7 @@ public class saveDataNew : MonoBehaviour {
 	public void ReadGameDataLocally_island1 ()
 	{
 		Debug.Log ("in read 1");
-		StreamReader loadinglocal = new StreamReader(filePath + fileNameLocal + fileExt);  //Give path to the saved file
+		using StreamReader loadinglocal = new StreamReader(filePath + fileNameLocal + fileExt);  //Give path to the saved file
 		string loadedline = string.Empty;
 		Debug.Log (loadedline);
 		// Skips to the marker; ReadLine returns null at end of file, so a file without the marker
@@ -125,9 +125,9 @@ public class saveDataNew : MonoBehaviour {
 			loadedline = loadinglocal.ReadLine();
 			Debug.Log (",,,   " + loadedline);
 		}
-		// Every line up to "#end#" is parsed as the score, the last one winning; a non-numeric
-		// line throws in Convert.ToInt32.
-		while((loadedline = loadinglocal.ReadLine()) != "#end#")
+		// Every line up to "#end#" or the end of the file is parsed as the score, the last one
+		// winning; a non-numeric line throws in Convert.ToInt32, and the reader is still closed.
+		while((loadedline = loadinglocal.ReadLine()) != "#end#" && loadedline != null)
 		{
 			Debug.Log (loadedline);
 			PlayerPrefs.SetInt("ShowHighestScore", Convert.ToInt32(loadedline));

@@ -76,6 +76,9 @@ public class GooglePlayTests : Device
 		Run("wait 0.6");
 		Assert.Equal(250, PlayerPrefs.GetInt("ShowHighestScore"));
 		Assert.Contains("250", File.ReadAllText(DataFile("GameData.txt")));
+		GooglePlay.savedGames["BreakfastTest"] = "#SaveScore#\n300\n";
+		Run("gui \"game load\"", "wait 3.1");
+		Assert.Equal(300, PlayerPrefs.GetInt("ShowHighestScore"));
 	}
 
 	[Fact]
