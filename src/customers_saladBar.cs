@@ -61,9 +61,10 @@ public class customers_saladBar : MonoBehaviour {
     }
 
     void Update() {
-        // On level time-out a customer still waiting pays once, but only when the amount exceeds
-        // 8; a cheaper order is left as it is. oneTym4 keeps this from repeating every frame.
-        if (manager.isTimeOut && oneTym4 == 0 && currentTym > 0) {
+        // On level time-out a customer still waiting on a shown order pays once, but only when the
+        // amount exceeds 8; a cheaper order is left as it is. oneTym4 keeps this from repeating
+        // every frame.
+        if (manager.isTimeOut && oneTym4 == 0 && currentTym > 0 && oneTym == 1 && oneTym2 == 1) {
             oneTym4 = 1;
             chkAmount();
             if (totalAmount > 8) {

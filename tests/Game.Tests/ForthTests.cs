@@ -179,6 +179,22 @@ public class ForthTests : Device
 	}
 
 	[Fact]
+	public void A_forth_customer_served_only_a_candy_pays_for_it_once_at_time_out()
+	{
+		StartForth(1);
+		DataEntry_forth data = Script<DataEntry_forth>("levelLoader");
+		data.custOrderNO[0] = 1;
+		data.itemsArray[0] = 21;
+		Run("wait 8");
+		GameObject c = Obj("customer_1");
+		c.transform.Find("order/candy1").tag = "ordered";
+		c.GetComponent<customers_forth>().currentTym = 60;
+		manager.isTimeOut = true;
+		Run("wait 30");
+		Assert.Equal(8, onCashClick_forth.currentCashAmount);
+	}
+
+	[Fact]
 	public void Kitchen_fills_the_owned_pots_plates_and_machines()
 	{
 		StartForth(1);

@@ -157,6 +157,18 @@ public class LevelPlayTests : Device
 	}
 
 	[Fact]
+	public void A_customer_still_walking_in_at_time_out_is_not_counted_served()
+	{
+		StartLevel(2);
+		while (Obj("customer_1") == null) Run("wait 0.05");
+		Assert.False(On("customer_1/order"));
+		int served = customers_saladBar.customerServed;
+		manager.isTimeOut = true;
+		Run("wait 0.1");
+		Assert.Equal(served, customers_saladBar.customerServed);
+	}
+
+	[Fact]
 	public void A_coin_tapped_just_before_time_out_is_paid_once()
 	{
 		StartLevel(2);
