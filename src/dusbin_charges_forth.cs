@@ -20,6 +20,8 @@ public class dusbin_charges_forth : MonoBehaviour
 
 	private IEnumerator charge_anim()
 	{
+		// Each binning keeps its own fee: a dish binned while this one waits overwrites the field.
+		int charger_amount = this.charger_amount;
 		// Zero-second wait defers the charge to the next frame after Update sets charger_amount.
 		yield return new WaitForSeconds(0f);
 		// No charge at all when the level cash is below the fee, so the balance never goes
@@ -43,7 +45,8 @@ public class dusbin_charges_forth : MonoBehaviour
 			}
 		}
 		fillBarFunction();
-		base.StopCoroutine("charge_anim");
+		// Ends this run only; stopping by name would also end a later binning's charge.
+		yield break;
 	}
 
 	private void fillBarFunction()

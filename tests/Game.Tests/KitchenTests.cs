@@ -129,6 +129,11 @@ public class KitchenTests : Device
 		Assert.Equal("42", Text("current_cash"));
 		Assert.Equal(992, PlayerPrefs.GetInt("Total_Cash"));
 		Assert.Equal(8, PlayerPrefs.GetInt("dustbin_charges"));
+		PlateRoti();
+		Run("click tea_place1", "drag roti_plateGenerator/roti dustBin", "drag tea1 dustBin", "wait 1");
+		Assert.Equal(29, onCashClick_saladBar.currentCashAmount);
+		Assert.Equal(979, PlayerPrefs.GetInt("Total_Cash"));
+		Assert.Equal(21, PlayerPrefs.GetInt("dustbin_charges"));
 	}
 
 	[Fact]
