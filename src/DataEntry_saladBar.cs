@@ -608,7 +608,7 @@ public class DataEntry_saladBar : MonoBehaviour {
 		case 25:
 			manager.levelMaximumMoney=1410;
 			manager.levelTarget=1128;	
-			time_total=(134);
+			time_total=(234);
 			manager.totalCustomers=21;
 			totalLevelItems=50;
 			
@@ -633,7 +633,7 @@ public class DataEntry_saladBar : MonoBehaviour {
 			
 			tea_count =10;
 			hotTea_count =8;
-			roti_count =8;
+			roti_count =9;
 			rotiSalad_count =9;
 			rotiNodle_count =8;
 			candy1_count=8;
@@ -1386,8 +1386,8 @@ public class DataEntry_saladBar : MonoBehaviour {
 				}
 		
 		// Difficulty tiers shorten the table time: levels 8 to 15 lose 30 seconds, 16 to 30 lose
-		// 50, and 31 and above lose 60. Levels 1 to 7 keep the table value. Level 25 becomes 134 -
-		// 50 = 84 seconds before any bonus.
+		// 50, and 31 and above lose 60. Levels 1 to 7 keep the table value. Level 25 becomes 234 -
+		// 50 = 184 seconds before any bonus.
 		if(level_saladBar.selected_level>=8 && level_saladBar.selected_level<=15)
 		{
 			// This cut assumes the level's table time is above 30 seconds. The lowest table time

@@ -54,6 +54,10 @@ public class LevelPlayTests : Device
 		Assert.Equal(35, data.custOrderNO.Count);
 		Assert.Equal(104, data.custOrderNO.Sum(n => n + 1));
 		Assert.Equal(104, data.itemsArray.Count);
+		StartLevel(26);
+		data = Script<DataEntry_saladBar>("levelLoader");
+		Assert.Equal(52, data.custOrderNO.Sum(n => n + 1));
+		Assert.Equal(52, data.itemsArray.Count);
 	}
 
 	[Fact]
