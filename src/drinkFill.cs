@@ -37,9 +37,9 @@ public class drinkFill : MonoBehaviour {
         }
         else if (reqKey == "teaMakingTime_saladBar") {
             if (currentValue < 100f) {
-                // Uses the fixed step rather than the frame time, so the fill speed depends on
-                // frame rate. At 10 s, 100·0.02/10 adds 0.2 per frame.
-                currentValue += 100f * Time.fixedDeltaTime / PlayerPrefs.GetInt(reqKey);
+                // Adds 100 over the stored number of seconds, whatever the frame rate. At 10 s,
+                // a 0.02 s frame adds 0.2.
+                currentValue += 100f * Time.deltaTime / PlayerPrefs.GetInt(reqKey);
                 redx = currentValue / maxValue;
                 // Width grows from 0.6 to 1.1 as the height goes from 0 to 1.
                 transform.localScale = new Vector3(0.6f+(redx/2), redx, 1);

@@ -167,6 +167,8 @@ public class KitchenTests : Device
 		Assert.True(On("tea_place1/tea_anim"));
 		Run("wait 2");
 		Assert.InRange(Script<drinkFill>("tea1/fill").currentValue, 1f, 99f);
+		Run("wait 6.1");
+		Assert.True(Script<drinkFill>("tea1/fill").currentValue >= 100f);
 		Run("click tea_place1");
 		Assert.Single(Obj("level_1").transform.Cast<Transform>(), t => t.name == "tea1");
 		PlayerPrefs.SetInt("frenchFryCount_saladBar", 1);
