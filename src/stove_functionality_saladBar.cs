@@ -36,7 +36,7 @@ public class stove_functionality_saladBar : MonoBehaviour {
 		isBreadReady=false;
 		isBreadBurn=false;	
 		dustbin=GameObject.Find("dustBin");
-		
+		toasters=GameObject.Find("toasters");
 	}
 	
 	// Update is called once per frame
@@ -107,8 +107,8 @@ public class stove_functionality_saladBar : MonoBehaviour {
 		GetComponent<SpriteRenderer>().sprite=empty_toaster;
 		if(transform.name=="toaster2")
 		{
-				// toasters is never assigned in the shown code, so these lookups depend on it
-				// being set elsewhere.
+				// toasters is the scene's "toasters" object, found in Start, which holds the
+				// burnt bread of each toaster.
 				toasters.transform.FindChild("bread_burn2").gameObject.SetActive(true);
 		} 
 		else if (transform.name=="toaster1")
@@ -171,8 +171,8 @@ public class stove_functionality_saladBar : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Same one-second tick as cooking; with toaster_destroyTimer 4 the bread burns about 4 seconds
-	/// after it is ready.
+	/// Same one-second tick as cooking, held like it while the in-game store is open; with
+	/// toaster_destroyTimer 4 the bread burns about 4 seconds after it is ready.
 	/// </summary>
 	IEnumerator burnBread_routine()
 	{
@@ -180,7 +180,10 @@ public class stove_functionality_saladBar : MonoBehaviour {
 			
 		if (burnCounter< PlayerPrefs.GetInt("toaster_destroyTimer"))
 		{
-			burnCounter++;
+			if (!loadLevels_saladBar.isStoreOpenInGamePlay||PlayerPrefsX.GetBool("isTutorial"))
+			{
+				burnCounter++;
+			}
 			StartCoroutine("burnBread_routine");
 		}
 		else
