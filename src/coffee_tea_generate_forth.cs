@@ -58,7 +58,7 @@ public class coffee_tea_generate_forth : MonoBehaviour {
             tea_place1.transform.FindChild("moving_layer").GetComponent<Animator>().enabled = true;
 
             tea_place1.transform.FindChild("handle_on").gameObject.SetActive(true);
-            tea_place1.transform.FindChild("handle_off").gameObject.SetActive(true);
+            tea_place1.transform.FindChild("handle_off").gameObject.SetActive(false);
         }
     }
 
@@ -77,7 +77,7 @@ public class coffee_tea_generate_forth : MonoBehaviour {
             tea2.transform.parent = GameObject.Find("level_1").transform;
             tea_place2.transform.FindChild("moving_layer").GetComponent<Animator>().enabled = true;
             tea_place2.transform.FindChild("handle_on").gameObject.SetActive(true);
-            tea_place2.transform.FindChild("handle_off").gameObject.SetActive(true);
+            tea_place2.transform.FindChild("handle_off").gameObject.SetActive(false);
         }
     }
 }

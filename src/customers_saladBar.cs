@@ -10,8 +10,8 @@ using UnityEngine;
 public class customers_saladBar : MonoBehaviour {
 
     /// <summary>
-    /// Shared across every customer instance and never reset here, so it counts served customers
-    /// for as long as the class stays loaded.
+    /// Shared across every customer instance; the level loader sets it back to 0 when a level
+    /// starts, so it counts the level's served customers.
     /// </summary>
     public static int customerServed = 0;
     private GameObject[] orderItems;

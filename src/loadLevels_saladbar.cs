@@ -103,6 +103,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 		customerLeft_lbl.GetComponent<UILabel>().text = manager.totalCustomers.ToString();
 		
 		onCashClick_saladBar.currentCashAmount = 0;
+		customers_saladBar.customerServed = 0;
 		
 		current_cash.GetComponent<UILabel>().text = onCashClick_saladBar.currentCashAmount.ToString();
 		
@@ -287,6 +288,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 				pauseBtn.SetActive(false);
 				AdsManager.bannerShowAds();
 				StartCoroutine("startAdd");
+				StartCoroutine("levelFail_routine");
 			}
 		}
 	}
@@ -487,6 +489,8 @@ public class loadLevels_saladBar : MonoBehaviour {
 		// after an unpaused 0.1 s wait.
 		Time.timeScale = 1f;
 		NewSoundController.Static.Play_popUpclose();
+		// A pause still on its way in would stop time again after this resume.
+		StopCoroutine("pauseCoroutine");
 		StartCoroutine("resumeCoroutine");
 		blk_bg.SetActive(false);
 	}

@@ -170,10 +170,10 @@ public class mainFoodtaping_forth : MonoBehaviour {
             food31.transform.parent = GameObject.Find("level_1").transform;
             food31.transform.localScale = pot1.transform.FindChild("place").transform.localScale;
             food31.GetComponent<SpriteRenderer>().sortingOrder = pot1.transform.FindChild("place").GetComponent<SpriteRenderer>().sortingOrder;
-            // Unlike food1 and food2, food3 never turns off the _low animations, so any low
-            // animation left on from an earlier cook stays active with the high ones.
             pot1.transform.FindChild("burn_anim").gameObject.SetActive(true);
             pot1.transform.FindChild("boiling_anim").gameObject.SetActive(true);
+            pot1.transform.FindChild("burn_anim_low").gameObject.SetActive(false);
+            pot1.transform.FindChild("boiling_anim_low").gameObject.SetActive(false);
         }
         else if (PlayerPrefs.GetInt("potCount_forth") >= 2 && pot1.tag != "empty" && pot2.tag == "empty")
         {
@@ -186,6 +186,8 @@ public class mainFoodtaping_forth : MonoBehaviour {
             food32.GetComponent<SpriteRenderer>().sortingOrder = pot2.transform.FindChild("place").GetComponent<SpriteRenderer>().sortingOrder;
             pot2.transform.FindChild("burn_anim").gameObject.SetActive(true);
             pot2.transform.FindChild("boiling_anim").gameObject.SetActive(true);
+            pot2.transform.FindChild("burn_anim_low").gameObject.SetActive(false);
+            pot2.transform.FindChild("boiling_anim_low").gameObject.SetActive(false);
         }
         else if (PlayerPrefs.GetInt("potCount_forth") >= 3 && pot1.tag != "empty" && pot2.tag != "empty" && pot3.tag == "empty")
         {
@@ -198,6 +200,8 @@ public class mainFoodtaping_forth : MonoBehaviour {
             food33.GetComponent<SpriteRenderer>().sortingOrder = pot3.transform.FindChild("place").GetComponent<SpriteRenderer>().sortingOrder;
             pot3.transform.FindChild("burn_anim").gameObject.SetActive(true);
             pot3.transform.FindChild("boiling_anim").gameObject.SetActive(true);
+            pot3.transform.FindChild("burn_anim_low").gameObject.SetActive(false);
+            pot3.transform.FindChild("boiling_anim_low").gameObject.SetActive(false);
         }
     }
 }
