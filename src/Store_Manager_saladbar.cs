@@ -133,13 +133,13 @@ public class Store_Manager_saladBar : MonoBehaviour {
         // The star array must hold at least 60 entries, one per level. The total shown is their
         // sum.
         levelstardata_saladBar.Level_star_arraySaladBar = PlayerPrefsX.GetIntArray("Level_star_arraySaladBar");
-        int a = 0;
+        int Total_stars_get = 0;
         // 60 is the number of levels counted toward the star total.
         for (int i = 0; i < 60; i++)
         {
-            a = a + levelstardata_saladBar.Level_star_arraySaladBar[i];
+            Total_stars_get = Total_stars_get + levelstardata_saladBar.Level_star_arraySaladBar[i];
         }
-        total_stars.GetComponent<UILabel>().text = a.ToString();
+        total_stars.GetComponent<UILabel>().text = Total_stars_get.ToString();
 
         AdsManager.bannerShowAds();
 	}

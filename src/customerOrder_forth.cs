@@ -19,11 +19,11 @@ public class customerOrder_forth : MonoBehaviour {
 
 	private static byte firstTymOrder = 0;
 
-	private DataEntry_forth lO_nI;
+	private DataEntry_forth levelData;
 
 	void Start () {
 
-		lO_nI = GameObject.Find("levelLoader").GetComponent<DataEntry_forth>();
+		levelData = GameObject.Find("levelLoader").GetComponent<DataEntry_forth>();
 
 		findOrderItemsNo();
 		generateOrder_mode1();
@@ -32,13 +32,13 @@ public class customerOrder_forth : MonoBehaviour {
 
 	void findOrderItemsNo()
 	{
-		if(lO_nI.custOrderNO.Count > 0)
+		if(levelData.custOrderNO.Count > 0)
 		{
 			// Consumes the head of the shared count queue. The stored number is one less than the
 			// dishes ordered, because generateOrder_mode1 decrements before testing: 0 gives one
 			// dish, 2 gives three.
-			customerOrderItemCount = lO_nI.custOrderNO[0];
-			lO_nI.custOrderNO.RemoveAt(0);
+			customerOrderItemCount = levelData.custOrderNO[0];
+			levelData.custOrderNO.RemoveAt(0);
 		}
 
 	}
@@ -50,10 +50,10 @@ public class customerOrder_forth : MonoBehaviour {
 	void generateOrder_mode1()
 	{
 		int itemToOrder = 0;
-		if(lO_nI.itemsArray.Count > 0)
+		if(levelData.itemsArray.Count > 0)
 		{
-			itemToOrder = lO_nI.itemsArray[0];
-			lO_nI.itemsArray.RemoveAt(0);
+			itemToOrder = levelData.itemsArray[0];
+			levelData.itemsArray.RemoveAt(0);
 		}
 		else
 		{
@@ -82,27 +82,27 @@ public class customerOrder_forth : MonoBehaviour {
 	{
 		if(orderItem1 == null)
 		{
-			orderItem1 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem1 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem1.transform.position = transform.FindChild("order1").gameObject.transform.position;
 			orderItem1.transform.parent = this.transform;
-			orderItem1.name = lO_nI.all_Item[i].name;
+			orderItem1.name = levelData.all_Item[i].name;
 			orderItem1.GetComponent<SpriteRenderer>().sortingOrder = 2;
 		}
 		else if(orderItem1 != null && orderItem2 == null)
 		{
-			orderItem2 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem2 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem2.transform.position = transform.FindChild("order2").gameObject.transform.position;
 			orderItem2.transform.parent = this.transform;
 			orderItem2.GetComponent<SpriteRenderer>().sortingOrder = 2;
-			orderItem2.name = lO_nI.all_Item[i].name;
+			orderItem2.name = levelData.all_Item[i].name;
 		}
 		else if(orderItem1 != null && orderItem2 != null && orderItem3 == null)
 		{
-			orderItem3 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem3 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem3.transform.position = transform.FindChild("order3").gameObject.transform.position;
 			orderItem3.transform.parent = this.transform;
 			orderItem3.GetComponent<SpriteRenderer>().sortingOrder = 2;
-			orderItem3.name = lO_nI.all_Item[i].name;
+			orderItem3.name = levelData.all_Item[i].name;
 		}
 	}
 

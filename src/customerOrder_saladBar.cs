@@ -15,11 +15,11 @@ public class customerOrder_saladBar : MonoBehaviour {
 	public static int totalLevelItems = 0;
 	int customerOrderItemCount;
 	private static byte firstTymOrder;
-	DataEntry_saladBar lO_nI;
+	DataEntry_saladBar levelData;
 	
 	void Start()
 	{
-		lO_nI = GameObject.Find ("levelLoader").GetComponent<DataEntry_saladBar> ();
+		levelData = GameObject.Find ("levelLoader").GetComponent<DataEntry_saladBar> ();
 		findOrderItemsNo();
 		generateOrder_mode1 ();
 	}
@@ -30,10 +30,10 @@ public class customerOrder_saladBar : MonoBehaviour {
 	/// </summary>
 	void findOrderItemsNo()
 	{
-		if (lO_nI.custOrderNO.Count > 0) 
+		if (levelData.custOrderNO.Count > 0) 
 		{
-			customerOrderItemCount = lO_nI.custOrderNO[0];
-			lO_nI.custOrderNO.RemoveAt(0);
+			customerOrderItemCount = levelData.custOrderNO[0];
+			levelData.custOrderNO.RemoveAt(0);
 		}
 	}
 	
@@ -43,12 +43,12 @@ public class customerOrder_saladBar : MonoBehaviour {
 	/// </summary>
 	void generateOrder_mode1()
 	{
-		int temp=0;
+		int itemToOrder=0;
 		// With an empty item queue the item falls back to index 0.
-		if (lO_nI.itemsArray.Count > 0) 
+		if (levelData.itemsArray.Count > 0) 
 		{
-			temp = lO_nI.itemsArray[0];
-			lO_nI.itemsArray.RemoveAt(0);
+			itemToOrder = levelData.itemsArray[0];
+			levelData.itemsArray.RemoveAt(0);
 		} 
 		customerOrderItemCount--;
 		
@@ -56,12 +56,12 @@ public class customerOrder_saladBar : MonoBehaviour {
 		// Tutorial overrides the queued item for the first two customers and advances the hint
 		// panels.
 		if (PlayerPrefsX.GetBool ("isTutorialActive") && GameObject.Find ("customers_generate").GetComponent<customer_generator_saladBar> ().currentNoOfCustomers == 1) {	
-			temp = 0;	//1st customer orders tea
+			itemToOrder = 0;	//1st customer orders a roti
 			
 			GameObject.Find("levelLoader").GetComponent<loadLevels_saladBar>().tutorial_panel.transform.GetChild(0).gameObject.SetActive(false);
 			GameObject.Find("levelLoader").GetComponent<loadLevels_saladBar>().tutorial_panel.transform.GetChild(1).gameObject.SetActive(true);
 		} else if(PlayerPrefsX.GetBool ("isTutorialActive") && GameObject.Find ("customers_generate").GetComponent<customer_generator_saladBar> ().currentNoOfCustomers == 2){
-			temp = 8;			//2nd customer orders item at index 8 i.e, tea
+			itemToOrder = 8;			//2nd customer orders item at index 8 i.e, tea
 			
 			GameObject.Find("levelLoader").GetComponent<loadLevels_saladBar>().tutorial_panel.transform.GetChild(8).gameObject.SetActive(false);
 			GameObject.Find("levelLoader").GetComponent<loadLevels_saladBar>().tutorial_panel.transform.GetChild(9).gameObject.SetActive(true);
@@ -69,7 +69,7 @@ public class customerOrder_saladBar : MonoBehaviour {
 			GameObject.Find("tea_place1").GetComponent<PolygonCollider2D>().enabled = true;
 		}
 		
-		item_order_no (temp);
+		item_order_no (itemToOrder);
 		if (customerOrderItemCount >= 0)
 			generateOrder_mode1 ();
 		else
@@ -83,27 +83,27 @@ public class customerOrder_saladBar : MonoBehaviour {
 	{
 		if (orderItem1 == null) 
 		{
-			orderItem1 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem1 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem1.transform.position = transform.FindChild ("order1").gameObject.transform.position;
 			orderItem1.transform.parent = transform;
-			orderItem1.transform.name = lO_nI.all_Item[i].name;
+			orderItem1.transform.name = levelData.all_Item[i].name;
 			orderItem1.GetComponent<SpriteRenderer>().sortingOrder = 2;
 		}
 		else if (orderItem1 != null && orderItem2 == null) 
 		{
-			orderItem2 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem2 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem2.transform.position = transform.FindChild ("order2").gameObject.transform.position;
 			orderItem2.transform.parent = transform;
 			orderItem2.GetComponent<SpriteRenderer>().sortingOrder = 2;
-			orderItem2.transform.name = lO_nI.all_Item[i].name;
+			orderItem2.transform.name = levelData.all_Item[i].name;
 		}
 		else if (orderItem1 != null && orderItem2 != null && orderItem3 == null) 
 		{
-			orderItem3 = Instantiate(lO_nI.all_Item[i]) as GameObject;
+			orderItem3 = Instantiate(levelData.all_Item[i]) as GameObject;
 			orderItem3.transform.position = transform.FindChild ("order3").gameObject.transform.position;
 			orderItem3.transform.parent = transform;
 			orderItem3.GetComponent<SpriteRenderer>().sortingOrder = 2;
-			orderItem3.transform.name = lO_nI.all_Item[i].name;
+			orderItem3.transform.name = levelData.all_Item[i].name;
 		}		
 	} 
 }

@@ -7,12 +7,12 @@ public class customerSound : MonoBehaviour {
 
 	public  AudioClip[] custSounds;
 
-	private int temp;
+	private int soundStep;
 	private bool once;
 	// Use this for initialization
 	void Start () 
 	{
-		temp = 0;
+		soundStep = 0;
 		once = true;		
 	}
 	

@@ -1,4 +1,4 @@
-using UnityEngine; using System.Collections; using System.Collections.Generic; using System.Timers; public class customers_forth : MonoBehaviour { private GameObject[] orderItems; private int totalItem,currentItem,totalAmount,itemServed; private byte oneTym,oneTym2,oneTym3,oneTym4; private GameObject tymBar,tymBar_tut; public static int customerServed=0,bonus_amount; private int tipAmount; private float maxTym = 100.00f, customerWaitingTime,redx=1f; public float currentTym = 100.00f; private LeaderboardScript_New LSN; private itemPrices_forth ip; public GameObject HealthBar_p; public Sprite green_img, yellow_img, red_img; private float tt=0; void Start () { tt=0; ip = GameObject.Find ("levelLoader").GetComponent<itemPrices_forth> (); LSN = GameObject.Find ("Engine").GetComponent<LeaderboardScript_New> (); oneTym = 0; oneTym2 = 1; oneTym4 = 0; totalItem = 0; currentItem = 2; totalAmount = 0; itemServed = 0; maxTym = 100f; tipAmount = 0; customerWaitingTime = 3f; currentTym = 100.00f; tymBar = Instantiate(HealthBar_p) as GameObject; tymBar.transform.parent = gameObject.transform.FindChild ("order").gameObject.transform; tymBar.transform.rotation=Quaternion.Euler(0f,0f,0f); tymBar.transform.localPosition = new Vector3(-0.86f,-1.14f,this.transform.position.z); tymBar.SetActive (false); } 
+using UnityEngine; using System.Collections; using System.Collections.Generic; using System.Timers; public class customers_forth : MonoBehaviour { private GameObject[] orderItems; private int totalItem,currentItem,totalAmount,itemServed; private byte oneTym,oneTym2,oneTym3,oneTym4; private GameObject tymBar,tymBar_tut; public static int customerServed=0,bonus_amount; private int tipAmount; private float maxTym = 100.00f, customerWaitingTime,redx=1f; public float currentTym = 100.00f; private LeaderboardScript_New LSN; private itemPrices_forth ip; public GameObject HealthBar_p; public Sprite green_img, yellow_img, red_img; private float elapsed=0; void Start () { elapsed=0; ip = GameObject.Find ("levelLoader").GetComponent<itemPrices_forth> (); LSN = GameObject.Find ("Engine").GetComponent<LeaderboardScript_New> (); oneTym = 0; oneTym2 = 1; oneTym4 = 0; totalItem = 0; currentItem = 2; totalAmount = 0; itemServed = 0; maxTym = 100f; tipAmount = 0; customerWaitingTime = 3f; currentTym = 100.00f; tymBar = Instantiate(HealthBar_p) as GameObject; tymBar.transform.parent = gameObject.transform.FindChild ("order").gameObject.transform; tymBar.transform.rotation=Quaternion.Euler(0f,0f,0f); tymBar.transform.localPosition = new Vector3(-0.86f,-1.14f,this.transform.position.z); tymBar.SetActive (false); } 
 	/// <summary>
 	/// Runs once per customer whose order is shown and not yet complete, when the level's time runs
 	/// out while patience is still left. oneTym4 blocks repeats. The seat is charged for whatever
@@ -6,16 +6,16 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 	/// </summary>
 	void Update () { if(manager.isTimeOut && oneTym4==0 && currentTym>0 && oneTym==1 && oneTym2==1) {oneTym4=1; chkAmount();
 			if(totalAmount > 0)
-			{ if(this.transform.name == "customer_1" && customer_generator_forth.customer1.tag == "filled") { customer_generator_forth.customer1.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; a.transform.name="1"; a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); a.SetActive(true);} else if(this.transform.name == "customer_2" && customer_generator_forth.customer2.tag == "filled") { customer_generator_forth.customer2.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); a.transform.name="2"; a.SetActive(true);} else if(this.transform.name == "customer_3" && customer_generator_forth.customer3.tag == "filled") { customer_generator_forth.customer3.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; a.transform.name="3"; a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); a.SetActive(true);} else if(this.transform.name == "customer_4" && customer_generator_forth.customer4.tag == "filled") { customer_generator_forth.customer4.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; a.transform.name="4"; a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); a.SetActive(true);} }}
+			{ if(this.transform.name == "customer_1" && customer_generator_forth.customer1.tag == "filled") { customer_generator_forth.customer1.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; payment.transform.name="1"; payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); payment.SetActive(true);} else if(this.transform.name == "customer_2" && customer_generator_forth.customer2.tag == "filled") { customer_generator_forth.customer2.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); payment.transform.name="2"; payment.SetActive(true);} else if(this.transform.name == "customer_3" && customer_generator_forth.customer3.tag == "filled") { customer_generator_forth.customer3.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; payment.transform.name="3"; payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); payment.SetActive(true);} else if(this.transform.name == "customer_4" && customer_generator_forth.customer4.tag == "filled") { customer_generator_forth.customer4.tag = "customerDone"; GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; payment.transform.name="4"; payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); payment.SetActive(true);} }}
 		// The bar is switched on further down in this method, so the patience coroutine starts on
 		// the frame after the order first shows. oneTym3 keeps it from being started twice.
 		if (transform.FindChild ("order").gameObject.activeSelf && oneTym3 == 0 && tymBar.activeSelf) { oneTym3 = 1; StartCoroutine ("customerTymCounter"); } 
 		// The patience bar is only shown while the order is visible.
 		if (transform.FindChild ("order").gameObject.activeSelf) { tymBar.SetActive(true); 
 			// redx is the remaining patience fraction, e.g. 50/100 gives 0.5. The FrontBar angle
-			// is 100*tt/currentTym, so it grows both from elapsed ticks and from falling patience.
-			// It stops being updated once it would reach 75 degrees.
-			if (tymBar != null) { if (currentTym > 0) { redx = currentTym / maxTym; if (((maxTym * tt) / currentTym) < 75f) { tymBar.transform.FindChild ("FrontBar").transform.rotation = Quaternion.Euler (0f, 0f, (maxTym * tt) / currentTym); }
+			// is 100*elapsed/currentTym, so it grows both from elapsed ticks and from falling
+			// patience. It stops being updated once it would reach 75 degrees.
+			if (tymBar != null) { if (currentTym > 0) { redx = currentTym / maxTym; if (((maxTym * elapsed) / currentTym) < 75f) { tymBar.transform.FindChild ("FrontBar").transform.rotation = Quaternion.Euler (0f, 0f, (maxTym * elapsed) / currentTym); }
 			// Shrinks the first child of the bar vertically to the remaining fraction.
 			tymBar.GetComponentInChildren<Transform>().GetChild(0).localScale= new Vector3 (1f,redx,1f);
 					// Colour bands: above 60 is green, above 20 up to 60 is yellow, 20 and below
@@ -53,33 +53,33 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 								// Detaching the payment object keeps it visible after the order is
 								// hidden. Renaming it to the seat number marks which seat it
 								// belongs to.
-								GameObject a = transform.FindChild ("customerPayment").gameObject; a.transform.parent = null; 
-								a.transform.name = "1"; a.GetComponent<GUIText> ().text = totalAmount.ToString (); 
-								a.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
-								a.SetActive (true); 
+								GameObject payment = transform.FindChild ("customerPayment").gameObject; payment.transform.parent = null; 
+								payment.transform.name = "1"; payment.GetComponent<GUIText> ().text = totalAmount.ToString (); 
+								payment.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
+								payment.SetActive (true); 
 							} else if (this.transform.name == "customer_2") {
 								customer_generator_forth.customer2.tag = "customerDone"; 
 								GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); 
-								GameObject a = transform.FindChild ("customerPayment").gameObject; a.transform.parent = null; 
-								a.GetComponent<GUIText> ().text = totalAmount.ToString (); 
-								a.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
-								a.transform.name = "2"; a.SetActive (true); 
+								GameObject payment = transform.FindChild ("customerPayment").gameObject; payment.transform.parent = null; 
+								payment.GetComponent<GUIText> ().text = totalAmount.ToString (); 
+								payment.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
+								payment.transform.name = "2"; payment.SetActive (true); 
 							} else if (this.transform.name == "customer_3") {
 								customer_generator_forth.customer3.tag = "customerDone"; 
 								GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); 
-								GameObject a = transform.FindChild ("customerPayment").gameObject; a.transform.parent = null; 
-								a.transform.name = "3"; a.GetComponent<GUIText> ().text = totalAmount.ToString (); 
-								a.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
-								a.SetActive (true); 
+								GameObject payment = transform.FindChild ("customerPayment").gameObject; payment.transform.parent = null; 
+								payment.transform.name = "3"; payment.GetComponent<GUIText> ().text = totalAmount.ToString (); 
+								payment.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
+								payment.SetActive (true); 
 							} else if (this.transform.name == "customer_4") {
 								customer_generator_forth.customer4.tag = "customerDone"; 
 								GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); 
-								GameObject a = transform.FindChild ("customerPayment").gameObject;
-								a.transform.parent=null;
-								a.transform.name="4";
-								a.GetComponent<GUIText> ().text = totalAmount.ToString (); 
-								a.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
-								a.SetActive (true); 
+								GameObject payment = transform.FindChild ("customerPayment").gameObject;
+								payment.transform.parent=null;
+								payment.transform.name="4";
+								payment.GetComponent<GUIText> ().text = totalAmount.ToString (); 
+								payment.transform.FindChild ("tip").gameObject.GetComponent<GUIText> ().text = tipAmount.ToString (); 
+								payment.SetActive (true); 
 							} 
 						} 
 					} 
@@ -112,27 +112,27 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 				if (this.transform.name == "customer_1") {
 					customer_generator_forth.customer1.tag = "customerDone"; 
 					GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); 
-					GameObject a = transform.FindChild("customerPayment").gameObject;
-					a.transform.parent = null; a.transform.name="1"; a.GetComponent<GUIText>().text = totalAmount.ToString (); 
-					a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); a.SetActive(true);
+					GameObject payment = transform.FindChild("customerPayment").gameObject;
+					payment.transform.parent = null; payment.transform.name="1"; payment.GetComponent<GUIText>().text = totalAmount.ToString (); 
+					payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); payment.SetActive(true);
 				} else if (this.transform.name == "customer_2") { customer_generator_forth.customer2.tag = "customerDone"; 
 					GetComponent<BoxCollider> ().enabled = false; transform.FindChild ("order").gameObject.SetActive(false); 
-					GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; 
-					a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
-					a.transform.name="2"; a.SetActive(true);
+					GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; 
+					payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
+					payment.transform.name="2"; payment.SetActive(true);
 				} else if (this.transform.name == "customer_3") { customer_generator_forth.customer3.tag = "customerDone"; 
 					transform.FindChild ("order").gameObject.SetActive(false); GetComponent<BoxCollider> ().enabled = false; 
-					GameObject a = transform.FindChild("customerPayment").gameObject; a.transform.parent=null; a.transform.name="3"; 
-					a.GetComponent<GUIText>().text = totalAmount.ToString (); a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
-					a.SetActive(true); 
+					GameObject payment = transform.FindChild("customerPayment").gameObject; payment.transform.parent=null; payment.transform.name="3"; 
+					payment.GetComponent<GUIText>().text = totalAmount.ToString (); payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
+					payment.SetActive(true); 
 				} else if (this.transform.name == "customer_4") { customer_generator_forth.customer4.tag = "customerDone"; 
 					transform.FindChild ("order").gameObject.SetActive(false); GetComponent<BoxCollider> ().enabled = false; 
-					GameObject a = transform.FindChild("customerPayment").gameObject;
-					a.transform.parent=null;
-					a.transform.name="4";
-					a.GetComponent<GUIText>().text = totalAmount.ToString (); 
-							a.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
-					a.SetActive(true);
+					GameObject payment = transform.FindChild("customerPayment").gameObject;
+					payment.transform.parent=null;
+					payment.transform.name="4";
+					payment.GetComponent<GUIText>().text = totalAmount.ToString (); 
+							payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString(); 
+					payment.SetActive(true);
 				}
 			}
 		} 
@@ -142,8 +142,9 @@ using UnityEngine; using System.Collections; using System.Collections.Generic; u
 	/// 0.333, so 100 points last about 300 ticks, roughly 30 s. Each tick schedules the next one.
 	/// </summary>
 	IEnumerator customerTymCounter() { yield return new WaitForSeconds (0.1f);
-		// While the in-game store is open, ticks keep coming but neither patience nor tt changes.
-		if (currentTym > 0) { if (!loadLevels_forth.isStoreOpenInGamePlay) { tt+=0.007f;currentTym -= (1f / customerWaitingTime);}StartCoroutine ("customerTymCounter");} else { StopCoroutine("customerTymCounter"); } }
+		// While the in-game store is open, ticks keep coming but neither patience nor elapsed
+		// changes.
+		if (currentTym > 0) { if (!loadLevels_forth.isStoreOpenInGamePlay) { elapsed+=0.007f;currentTym -= (1f / customerWaitingTime);}StartCoroutine ("customerTymCounter");} else { StopCoroutine("customerTymCounter"); } }
 	/// <summary>
 	/// Counts pending items as a negative number: each child whose tag contains "order" but not
 	/// "ordered" subtracts 1. Zero means nothing is pending.

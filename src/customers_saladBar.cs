@@ -74,47 +74,47 @@ public class customers_saladBar : MonoBehaviour {
                     customer_generator_saladBar.customer1.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm = transform.FindChild("customerPayment").gameObject;
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
                     // Detached so the payment text stays visible after the order child is hidden;
                     // its new name is the seat number.
-                    gm.transform.parent = null;
-                    gm.transform.name = "1";
-                    gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm.SetActive(true);
+                    payment.transform.parent = null;
+                    payment.transform.name = "1";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_2" && customer_generator_saladBar.customer2.tag == "filled") {
                     customer_generator_saladBar.customer2.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm1 = transform.FindChild("customerPayment").gameObject;
-                    gm1.transform.parent = null;
-                    gm1.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm1.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm1.transform.name = "2";
-                    gm1.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.transform.name = "2";
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_3" && customer_generator_saladBar.customer3.tag == "filled") {
                     customer_generator_saladBar.customer3.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm2 = transform.FindChild("customerPayment").gameObject;
-                    gm2.transform.parent = null;
-                    gm2.transform.name = "3";
-                    gm2.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm2.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm2.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "3";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_4" && customer_generator_saladBar.customer4.tag == "filled") {
                     customer_generator_saladBar.customer4.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm3 = transform.FindChild("customerPayment").gameObject;
-                    gm3.transform.parent = null;
-                    gm3.transform.name = "4";
-                    gm3.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm3.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm3.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "4";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
             }
         }
@@ -177,45 +177,45 @@ public class customers_saladBar : MonoBehaviour {
                             customer_generator_saladBar.customer1.tag = "customerDone";
                             transform.GetComponent<BoxCollider>().enabled = false;
                             transform.FindChild("order").gameObject.SetActive(false);
-                            GameObject gm = transform.FindChild("customerPayment").gameObject;
-                            gm.transform.parent = null;
-                            gm.transform.name = "1";
-                            gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                            gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                            gm.SetActive(true);
+                            GameObject payment = transform.FindChild("customerPayment").gameObject;
+                            payment.transform.parent = null;
+                            payment.transform.name = "1";
+                            payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                            payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                            payment.SetActive(true);
                         }
                         else if (transform.name == "customer_2") {
                             customer_generator_saladBar.customer2.tag = "customerDone";
                             transform.GetComponent<BoxCollider>().enabled = false;
                             transform.FindChild("order").gameObject.SetActive(false);
-                            GameObject gm = transform.FindChild("customerPayment").gameObject;
-                            gm.transform.parent = null;
-                            gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                            gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                            gm.transform.name = "2";
-                            gm.SetActive(true);
+                            GameObject payment = transform.FindChild("customerPayment").gameObject;
+                            payment.transform.parent = null;
+                            payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                            payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                            payment.transform.name = "2";
+                            payment.SetActive(true);
                         }
                         else if (transform.name == "customer_3") {
                             customer_generator_saladBar.customer3.tag = "customerDone";
                             transform.GetComponent<BoxCollider>().enabled = false;
                             transform.FindChild("order").gameObject.SetActive(false);
-                            GameObject gm = transform.FindChild("customerPayment").gameObject;
-                            gm.transform.parent = null;
-                            gm.transform.name = "3";
-                            gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                            gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                            gm.SetActive(true);
+                            GameObject payment = transform.FindChild("customerPayment").gameObject;
+                            payment.transform.parent = null;
+                            payment.transform.name = "3";
+                            payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                            payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                            payment.SetActive(true);
                         }
                         else if (transform.name == "customer_4") {
                             customer_generator_saladBar.customer4.tag = "customerDone";
                             transform.GetComponent<BoxCollider>().enabled = false;
                             transform.FindChild("order").gameObject.SetActive(false);
-                            GameObject gm = transform.FindChild("customerPayment").gameObject;
-                            gm.transform.parent = null;
-                            gm.transform.name = "4";
-                            gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                            gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                            gm.SetActive(true);
+                            GameObject payment = transform.FindChild("customerPayment").gameObject;
+                            payment.transform.parent = null;
+                            payment.transform.name = "4";
+                            payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                            payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                            payment.SetActive(true);
                         }
                     }
                 }
@@ -280,45 +280,45 @@ public class customers_saladBar : MonoBehaviour {
                     customer_generator_saladBar.customer1.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm = transform.FindChild("customerPayment").gameObject;
-                    gm.transform.parent = null;
-                    gm.transform.name = "1";
-                    gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "1";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_2") {
                     customer_generator_saladBar.customer2.tag = "customerDone";
                     transform.GetComponent<BoxCollider>().enabled = false;
                     transform.FindChild("order").gameObject.SetActive(false);
-                    GameObject gm = transform.FindChild("customerPayment").gameObject;
-                    gm.transform.parent = null;
-                    gm.transform.name = "2";
-                    gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "2";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_3") {
                     customer_generator_saladBar.customer3.tag = "customerDone";
                     transform.FindChild("order").gameObject.SetActive(false);
                     transform.GetComponent<BoxCollider>().enabled = false;
-                    GameObject gm = transform.FindChild("customerPayment").gameObject;
-                    gm.transform.parent = null;
-                    gm.transform.name = "3";
-                    gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "3";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
                 else if (transform.name == "customer_4") {
                     customer_generator_saladBar.customer4.tag = "customerDone";
                     transform.FindChild("order").gameObject.SetActive(false);
                     transform.GetComponent<BoxCollider>().enabled = false;
-                    GameObject gm = transform.FindChild("customerPayment").gameObject;
-                    gm.transform.parent = null;
-                    gm.transform.name = "4";
-                    gm.GetComponent<GUIText>().text = totalAmount.ToString();
-                    gm.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
-                    gm.SetActive(true);
+                    GameObject payment = transform.FindChild("customerPayment").gameObject;
+                    payment.transform.parent = null;
+                    payment.transform.name = "4";
+                    payment.GetComponent<GUIText>().text = totalAmount.ToString();
+                    payment.transform.FindChild("tip").gameObject.GetComponent<GUIText>().text = tipAmount.ToString();
+                    payment.SetActive(true);
                 }
             }
         }

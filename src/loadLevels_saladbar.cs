@@ -875,7 +875,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 		GameObject.Find("Engine").GetComponent<TestleaderBoard>().inAppCoinBuy6();
 	}
 	
-	void nextTut_1(GameObject gg)
+	void nextTut_1(GameObject btn)
 	{
 		//tut_1
 		blk_bg.SetActive(false);
@@ -888,28 +888,28 @@ public class loadLevels_saladBar : MonoBehaviour {
 		// spawns the first customer, with the roti and tea colliders disabled.
 		GameObject.Find("customers_generate").GetComponent<customer_generator_saladBar>().generateCustomer_1();
 		
-		(gg.transform.parent.gameObject as GameObject).SetActive(false);
+		(btn.transform.parent.gameObject as GameObject).SetActive(false);
 	}
 	
-	void nextTut_2(GameObject gg)
+	void nextTut_2(GameObject btn)
 	{
 		// The parent's name is "tut_N", and N is used as the tutorial_panel child index of the
 		// next step. A parent named tut_2 opens child 2.
-		string ss = gg.transform.parent.name.Replace("tut_",string.Empty);
+		string tutNo = btn.transform.parent.name.Replace("tut_",string.Empty);
 		
 		
-		(gg.transform.parent.gameObject as GameObject).SetActive(false);
-		tutorial_panel.transform.GetChild(int.Parse(ss)).gameObject.SetActive(true);
+		(btn.transform.parent.gameObject as GameObject).SetActive(false);
+		tutorial_panel.transform.GetChild(int.Parse(tutNo)).gameObject.SetActive(true);
 		GameObject.Find("roti_Generator").GetComponent<BoxCollider>().enabled = true;
 	}
 	
-	void nextTut_3(GameObject gg)
+	void nextTut_3(GameObject btn)
 	{
 		
-		string ss = gg.transform.parent.name.Replace("tut_",string.Empty);
+		string tutNo = btn.transform.parent.name.Replace("tut_",string.Empty);
 		
 		
-		(gg.transform.parent.gameObject as GameObject).SetActive(false);
+		(btn.transform.parent.gameObject as GameObject).SetActive(false);
 		
 		GameObject.Find("customers_generate").GetComponent<customer_generator_saladBar>().generateCustomer_1();
 	}

@@ -17,7 +17,7 @@ public class onCashClick_forth : MonoBehaviour {
     /// </summary>
     public static int currentCashAmount;
     private int temp;
-    private int temp2;
+    private int coinAmount;
     private GameObject total_Cash;
     public  static float final_pos;
     private GameObject dollar1;
@@ -81,8 +81,8 @@ public class onCashClick_forth : MonoBehaviour {
 
                 // Convert.ToInt32 throws if the text is not a whole number, which would stop the
                 // collection before the customer slot is freed.
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 // Tagging the customer "empty" frees that seat for the customer generator.
@@ -94,8 +94,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "2":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer2.tag = "empty";
@@ -104,8 +104,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "3":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer3.tag = "empty";
@@ -114,8 +114,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "4":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer4.tag = "empty";
@@ -148,8 +148,8 @@ public class onCashClick_forth : MonoBehaviour {
         switch (transform.gameObject.name) {
             case "1":
 
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer1.tag = "empty";
@@ -158,8 +158,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "2":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer2.tag = "empty";
@@ -168,8 +168,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "3":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer3.tag = "empty";
@@ -178,8 +178,8 @@ public class onCashClick_forth : MonoBehaviour {
                 gameObject.GetComponent<BoxCollider>().enabled = false;
                 break;
             case "4":
-                temp2 = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-                currentCashAmount = currentCashAmount + temp2;
+                coinAmount = System.Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+                currentCashAmount = currentCashAmount + coinAmount;
                 StartCoroutine("cashIncrease");
 
                 customer_generator_forth.customer4.tag = "empty";
@@ -192,9 +192,9 @@ public class onCashClick_forth : MonoBehaviour {
     }
 
     /// <summary>
-    /// Adds temp2 to the persisted "Total_Cash" and "totalEarnings". It reads temp2 after a
-    /// zero-second yield, so a later collection that overwrites temp2 in that frame changes the
-    /// amount saved.
+    /// Adds coinAmount to the persisted "Total_Cash" and "totalEarnings". It reads coinAmount after
+    /// a zero-second yield, so a later collection that overwrites coinAmount in that frame changes
+    /// the amount saved.
     /// </summary>
     private IEnumerator cashIncrease() {
 
@@ -210,10 +210,10 @@ public class onCashClick_forth : MonoBehaviour {
         current_cash.GetComponent<UILabel>().text = currentCashAmount.ToString();
 
         manager.totalCash = PlayerPrefs.GetInt("Total_Cash");
-        manager.totalCash = manager.totalCash + temp2;
+        manager.totalCash = manager.totalCash + coinAmount;
         PlayerPrefs.SetInt("Total_Cash", manager.totalCash);
 
-        PlayerPrefs.SetInt("totalEarnings", PlayerPrefs.GetInt("totalEarnings") + temp2);
+        PlayerPrefs.SetInt("totalEarnings", PlayerPrefs.GetInt("totalEarnings") + coinAmount);
         // When the "isTestingId" flag is set, lifetime earnings go back to 0 once they reach
         // 25000.
         if (PlayerPrefs.GetInt("totalEarnings") >= 25000 && PlayerPrefsX.GetBool("isTestingId")) {

@@ -11,7 +11,7 @@ public class onCashClick_saladBar : MonoBehaviour {
 	private GameObject current_cash ;
 	public static int currentCashAmount ;
 	private int temp ;
-	private int temp2 ;
+	private int coinAmount ;
 	private GameObject total_Cash ;
 	public static float final_pos ;
 	private GameObject dollar1 ;
@@ -80,32 +80,32 @@ public class onCashClick_saladBar : MonoBehaviour {
 				case "1":
 					// The coin amount is read from the GUIText. Convert.ToInt32 throws on
 					// non-numeric text and returns 0 on null.
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-							currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+							currentCashAmount =currentCashAmount +coinAmount;
 							StartCoroutine("cashIncrease");  
 							customer_generator_saladBar.customer1.tag = "empty";
 							gameObject.GetComponent<SpriteRenderer>().enabled = false;
 							gameObject.GetComponent<BoxCollider>().enabled = false;
 							break;
 				case "2":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-							currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+							currentCashAmount =currentCashAmount +coinAmount;
 							StartCoroutine("cashIncrease");  
 							customer_generator_saladBar.customer2.tag = "empty";
 							gameObject.GetComponent<SpriteRenderer>().enabled = false;
 							gameObject.GetComponent<BoxCollider>().enabled = false;
 							break;
 				case "3":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-						currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+						currentCashAmount =currentCashAmount +coinAmount;
 							StartCoroutine("cashIncrease");  
 							customer_generator_saladBar.customer3.tag = "empty";
 							gameObject.GetComponent<SpriteRenderer>().enabled = false;
 							gameObject.GetComponent<BoxCollider>().enabled = false;
 							break;
 				case "4":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-							currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+							currentCashAmount =currentCashAmount +coinAmount;
 							StartCoroutine("cashIncrease");   
 							customer_generator_saladBar.customer4.tag = "empty";
 							gameObject.GetComponent<SpriteRenderer>().enabled = false;
@@ -138,32 +138,32 @@ public class onCashClick_saladBar : MonoBehaviour {
 		transform.tag="empty";
 		switch (transform.gameObject.name){
 				case "1":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-					currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+					currentCashAmount =currentCashAmount +coinAmount;
 					StartCoroutine("cashIncrease");  
 					customer_generator_saladBar.customer1.tag = "empty";
 					gameObject.GetComponent<SpriteRenderer>().enabled = false;
 					gameObject.GetComponent<BoxCollider>().enabled = false;
 					break;
 				case "2":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-					currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+					currentCashAmount =currentCashAmount +coinAmount;
 					StartCoroutine("cashIncrease");  
 					customer_generator_saladBar.customer2.tag = "empty";
 					gameObject.GetComponent<SpriteRenderer>().enabled = false;
 					gameObject.GetComponent<BoxCollider>().enabled = false;
 					break;
 				case "3":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-					currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+					currentCashAmount =currentCashAmount +coinAmount;
 					StartCoroutine("cashIncrease");  
 					customer_generator_saladBar.customer3.tag = "empty";
 					gameObject.GetComponent<SpriteRenderer>().enabled = false;
 					gameObject.GetComponent<BoxCollider>().enabled = false;
 					break;
 				case "4":
-					temp2 = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
-					currentCashAmount =currentCashAmount +temp2;
+					coinAmount = Convert.ToInt32(gameObject.GetComponent<GUIText>().text);
+					currentCashAmount =currentCashAmount +coinAmount;
 					StartCoroutine("cashIncrease");   
 					customer_generator_saladBar.customer4.tag = "empty";
 					gameObject.GetComponent<SpriteRenderer>().enabled = false;
@@ -172,7 +172,7 @@ public class onCashClick_saladBar : MonoBehaviour {
 				}
 	}
 	/// <summary>
-	/// Adds temp2 to the persisted Total_Cash and totalEarnings. For example, a saved 100 plus a
+	/// Adds coinAmount to the persisted Total_Cash and totalEarnings. For example, a saved 100 plus a
 	/// coin of 25 becomes 125.
 	/// </summary>
 	IEnumerator cashIncrease()
@@ -186,9 +186,9 @@ public class onCashClick_saladBar : MonoBehaviour {
 			current_cash.GetComponent<UILabel>().text = currentCashAmount.ToString();
 			
 			manager.totalCash = PlayerPrefs.GetInt("Total_Cash");
-			manager.totalCash = manager.totalCash + temp2;
+			manager.totalCash = manager.totalCash + coinAmount;
 			PlayerPrefs.SetInt("Total_Cash",manager.totalCash);
-			PlayerPrefs.SetInt("totalEarnings",PlayerPrefs.GetInt("totalEarnings") + temp2);
+			PlayerPrefs.SetInt("totalEarnings",PlayerPrefs.GetInt("totalEarnings") + coinAmount);
 			// On testing ids, earnings reset once they reach 25000.
 			if(PlayerPrefs.GetInt("totalEarnings") >= 25000 && PlayerPrefsX.GetBool("isTestingId") == true)
 			{

@@ -19,7 +19,7 @@ public class pudding_saladBar : MonoBehaviour {
 	private bool isMouseUp;
 	private bool isCustomerCollide;
 	LeaderboardScript_New LSN;
-	private int sortingLayer;
+	private int initial_sortingOrder;
 	public int puddingType;
 	private GameObject currentCustomer;
 	private GameObject baked;
@@ -29,7 +29,7 @@ public class pudding_saladBar : MonoBehaviour {
 		isCustomerCollide = false;
 		initial_position = transform.position;
 		initial_scale = transform.localScale;
-		sortingLayer = GetComponent<SpriteRenderer>().sortingOrder;
+		initial_sortingOrder = GetComponent<SpriteRenderer>().sortingOrder;
 	}
 	
 	// Update is called once per frame
@@ -86,7 +86,7 @@ public class pudding_saladBar : MonoBehaviour {
 		}
 	
 		isMouseUp = true;
-		transform.GetComponent<SpriteRenderer>().sortingOrder = sortingLayer;
+		transform.GetComponent<SpriteRenderer>().sortingOrder = initial_sortingOrder;
 		// Touching a customer without any matching order counts as an invalid drop and gives sound
 		// plus optional vibration.
 		if(isCustomerCollide && !isCollide)
@@ -159,9 +159,9 @@ public class pudding_saladBar : MonoBehaviour {
 					
 				}
 				baked.gameObject.GetComponent<SpriteRenderer>().sprite = closeDustbin;
-				GameObject textChange = baked.gameObject.transform.FindChild("dustbinCharges").gameObject.transform.FindChild("charge").gameObject;
+				GameObject dustbinCharge = baked.gameObject.transform.FindChild("dustbinCharges").gameObject.transform.FindChild("charge").gameObject;
 				// Binning resets the bin's charge text to 5 and triggers its animation.
-				textChange.GetComponent<GUIText>().text = "5";
+				dustbinCharge.GetComponent<GUIText>().text = "5";
 				manager.isDustbinAnim = true;
 				gameObject.SetActive(false);
 			}
