@@ -255,9 +255,8 @@ public class DataEntry_forth : MonoBehaviour {
 	/// 1. Example: input 8 with a draw of 3 gives 3 and 5.
 	/// </summary>
 	void divideInto2(int input_value, out int out1, out int out2){
-		int _out1 = (int)Random.Range (0, input_value);
-		out1 = _out1;
-		out2 = (input_value - _out1);
+		out1 = Random.Range (0, input_value);
+		out2 = (input_value - out1);
 	}
 
 	/// <summary>
@@ -266,11 +265,9 @@ public class DataEntry_forth : MonoBehaviour {
 	/// then 1, gives 4, 1 and 2.
 	/// </summary>
 	void divideInto3(int input_value, out int out1, out int out2, out int out3){
-		int _out1 = (int)Random.Range (0, input_value);
-		int _out2 = (int)Random.Range (0, input_value - _out1);
-		out1 = _out1;
-		out2 = _out2;
-		out3 = (input_value - _out1-_out2);
+		out1 = Random.Range (0, input_value);
+		out2 = Random.Range (0, input_value - out1);
+		out3 = (input_value - out1-out2);
 	}
 
 	/// <summary>

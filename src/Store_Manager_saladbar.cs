@@ -389,9 +389,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 				
-				int aa = PlayerPrefs.GetInt("stoveUpgradeNo_saladBar");
-				aa = aa +1;
-				PlayerPrefs.SetInt("stoveUpgradeNo_saladBar",aa);
+				PlayerPrefs.SetInt("stoveUpgradeNo_saladBar",PlayerPrefs.GetInt("stoveUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite1/PriceTag/Price").gameObject.GetComponent<UILabel>().text = stoveMachineChargers[PlayerPrefs.GetInt("stoveUpgradeNo_saladBar")].ToString();
 				
@@ -422,9 +420,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount - teaMachineChargers[PlayerPrefs.GetInt("teaMachineUpgradeNo_saladBar")];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int bb = PlayerPrefs.GetInt("teaMachineUpgradeNo_saladBar");
-				bb = bb +1;
-				PlayerPrefs.SetInt("teaMachineUpgradeNo_saladBar",bb);
+				PlayerPrefs.SetInt("teaMachineUpgradeNo_saladBar",PlayerPrefs.GetInt("teaMachineUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite2/PriceTag/Price").gameObject.GetComponent<UILabel>().text = teaMachineChargers[PlayerPrefs.GetInt("teaMachineUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite2/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("teaMachineUpgradeNo_saladBar")+1)*0.2f);
@@ -452,9 +448,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -hotTeaMachineChargers[PlayerPrefs.GetInt("hotTeaMachineUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int cc = PlayerPrefs.GetInt("hotTeaMachineUpgradeNo_saladBar");
-				cc = cc +1;
-				PlayerPrefs.SetInt("hotTeaMachineUpgradeNo_saladBar",cc);
+				PlayerPrefs.SetInt("hotTeaMachineUpgradeNo_saladBar",PlayerPrefs.GetInt("hotTeaMachineUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite3/PriceTag/Price").gameObject.GetComponent<UILabel>().text =hotTeaMachineChargers[PlayerPrefs.GetInt("hotTeaMachineUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite3/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("hotTeaMachineUpgradeNo_saladBar")+1)*0.2f);
@@ -481,9 +475,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -fryMachineChargers[PlayerPrefs.GetInt("fryMachineUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int dd = PlayerPrefs.GetInt("fryMachineUpgradeNo_saladBar");
-				dd = dd +1;
-				PlayerPrefs.SetInt("fryMachineUpgradeNo_saladBar",dd);
+				PlayerPrefs.SetInt("fryMachineUpgradeNo_saladBar",PlayerPrefs.GetInt("fryMachineUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite4/PriceTag/Price").gameObject.GetComponent<UILabel>().text = fryMachineChargers[PlayerPrefs.GetInt("fryMachineUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_1/Sprite4/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("fryMachineUpgradeNo_saladBar")+1)*0.2f);
@@ -511,9 +503,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -rotiChargers[PlayerPrefs.GetInt("rotiUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int ee = PlayerPrefs.GetInt("rotiUpgradeNo_saladBar");
-				ee = ee +1;
-				PlayerPrefs.SetInt("rotiUpgradeNo_saladBar",ee);
+				PlayerPrefs.SetInt("rotiUpgradeNo_saladBar",PlayerPrefs.GetInt("rotiUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite1/PriceTag/Price").gameObject.GetComponent<UILabel>().text =rotiChargers[PlayerPrefs.GetInt("rotiUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite1/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("rotiUpgradeNo_saladBar")+1)*0.2f);
@@ -541,9 +531,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -teaChargers[PlayerPrefs.GetInt("teaUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int ff = PlayerPrefs.GetInt("teaUpgradeNo_saladBar");
-				ff = ff +1;
-				PlayerPrefs.SetInt("teaUpgradeNo_saladBar",ff);
+				PlayerPrefs.SetInt("teaUpgradeNo_saladBar",PlayerPrefs.GetInt("teaUpgradeNo_saladBar")+1);
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite2/PriceTag/Price").gameObject.GetComponent<UILabel>().text =teaChargers[PlayerPrefs.GetInt("teaUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite2/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("teaUpgradeNo_saladBar")+1)*0.2f);
 				if(PlayerPrefs.GetInt("teaUpgradeNo_saladBar")>=4)
@@ -570,9 +558,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -hotTeaChargers[PlayerPrefs.GetInt("hotTeaUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int gg = PlayerPrefs.GetInt("hotTeaUpgradeNo_saladBar");
-				gg = gg +1;
-				PlayerPrefs.SetInt("hotTeaUpgradeNo_saladBar",gg);
+				PlayerPrefs.SetInt("hotTeaUpgradeNo_saladBar",PlayerPrefs.GetInt("hotTeaUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite3/PriceTag/Price").gameObject.GetComponent<UILabel>().text =hotTeaChargers[PlayerPrefs.GetInt("hotTeaUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite3/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("hotTeaUpgradeNo_saladBar")+1)*0.2f);
@@ -600,9 +586,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -frenchfryChargers[PlayerPrefs.GetInt("fryUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int hh = PlayerPrefs.GetInt("fryUpgradeNo_saladBar");
-				hh = hh +1;
-				PlayerPrefs.SetInt("fryUpgradeNo_saladBar",hh);
+				PlayerPrefs.SetInt("fryUpgradeNo_saladBar",PlayerPrefs.GetInt("fryUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite4/PriceTag/Price").gameObject.GetComponent<UILabel>().text =frenchfryChargers[PlayerPrefs.GetInt("fryUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_2/Sprite4/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("fryUpgradeNo_saladBar")+1)*0.2f);
@@ -630,9 +614,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -saladChargers[PlayerPrefs.GetInt("saladUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int ii = PlayerPrefs.GetInt("saladUpgradeNo_saladBar");
-				ii= ii +1;
-				PlayerPrefs.SetInt("saladUpgradeNo_saladBar",ii);
+				PlayerPrefs.SetInt("saladUpgradeNo_saladBar",PlayerPrefs.GetInt("saladUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite1/PriceTag/Price").gameObject.GetComponent<UILabel>().text =saladChargers[PlayerPrefs.GetInt("saladUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite1/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("saladUpgradeNo_saladBar")+1)*0.2f);
@@ -660,9 +642,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -noodleChargers[PlayerPrefs.GetInt("nodleUpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int jj = PlayerPrefs.GetInt("nodleUpgradeNo_saladBar");
-				jj= jj +1;
-				PlayerPrefs.SetInt("nodleUpgradeNo_saladBar",jj);
+				PlayerPrefs.SetInt("nodleUpgradeNo_saladBar",PlayerPrefs.GetInt("nodleUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite2/PriceTag/Price").gameObject.GetComponent<UILabel>().text =noodleChargers[PlayerPrefs.GetInt("nodleUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite2/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("nodleUpgradeNo_saladBar")+1)*0.2f);
@@ -690,9 +670,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -nachosChargers[PlayerPrefs.GetInt("nachoUpgradeNo_saladBar")];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int kk = PlayerPrefs.GetInt("nachoUpgradeNo_saladBar");
-				kk = kk +1;
-				PlayerPrefs.SetInt("nachoUpgradeNo_saladBar",kk);
+				PlayerPrefs.SetInt("nachoUpgradeNo_saladBar",PlayerPrefs.GetInt("nachoUpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite3/PriceTag/Price").gameObject.GetComponent<UILabel>().text =nachosChargers[PlayerPrefs.GetInt("nachoUpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite3/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("nachoUpgradeNo_saladBar")+1)*0.2f);
@@ -720,9 +698,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -candy1Chargers[PlayerPrefs.GetInt("candy1UpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int ll = PlayerPrefs.GetInt("candy1UpgradeNo_saladBar");
-				ll = ll +1;
-				PlayerPrefs.SetInt("candy1UpgradeNo_saladBar",ll);
+				PlayerPrefs.SetInt("candy1UpgradeNo_saladBar",PlayerPrefs.GetInt("candy1UpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite4/PriceTag/Price").gameObject.GetComponent<UILabel>().text =candy1Chargers[PlayerPrefs.GetInt("candy1UpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_3/Sprite4/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("candy1UpgradeNo_saladBar")+1)*0.2f);
@@ -750,9 +726,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -candy2Charges[PlayerPrefs.GetInt("candy2UpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int mm = PlayerPrefs.GetInt("candy2UpgradeNo_saladBar");
-				mm= mm +1;
-				PlayerPrefs.SetInt("candy2UpgradeNo_saladBar",mm);
+				PlayerPrefs.SetInt("candy2UpgradeNo_saladBar",PlayerPrefs.GetInt("candy2UpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_4/Sprite1/PriceTag/Price").gameObject.GetComponent<UILabel>().text =candy2Charges[PlayerPrefs.GetInt("candy2UpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_4/Sprite1/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("candy2UpgradeNo_saladBar")+1)*0.2f);
@@ -780,9 +754,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -candy3Charges[PlayerPrefs.GetInt("candy3UpgradeNo_saladBar")] ;
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int nn = PlayerPrefs.GetInt("candy3UpgradeNo_saladBar");
-				nn= nn +1;
-				PlayerPrefs.SetInt("candy3UpgradeNo_saladBar",nn);
+				PlayerPrefs.SetInt("candy3UpgradeNo_saladBar",PlayerPrefs.GetInt("candy3UpgradeNo_saladBar")+1);
 				
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_4/Sprite2/PriceTag/Price").gameObject.GetComponent<UILabel>().text =candy3Charges[PlayerPrefs.GetInt("candy3UpgradeNo_saladBar")].ToString();
 				Panel_Upgrades.transform.FindChild("Scroll View/Container/Page_4/Sprite2/Progress Bar").gameObject.GetComponent<UISlider>().value =((PlayerPrefs.GetInt("candy3UpgradeNo_saladBar")+1)*0.2f);
@@ -1016,9 +988,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -stoveMachine_buyChargers[PlayerPrefs.GetInt("stoveCount_saladBar")-1];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int oo = PlayerPrefs.GetInt("stoveCount_saladBar");
-				oo = oo +1;
-				PlayerPrefs.SetInt("stoveCount_saladBar",oo);
+				PlayerPrefs.SetInt("stoveCount_saladBar",PlayerPrefs.GetInt("stoveCount_saladBar")+1);
 				
 				// The next price is shown only while another machine can still be bought. At the
 				// cap, the price tag is replaced by the upgraded marker below.
@@ -1052,9 +1022,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -TeaMachine_buyChargers[PlayerPrefs.GetInt("teaCount_saladBar")-1];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int pp = PlayerPrefs.GetInt("teaCount_saladBar");
-				pp = pp +1;
-				PlayerPrefs.SetInt("teaCount_saladBar",pp);
+				PlayerPrefs.SetInt("teaCount_saladBar",PlayerPrefs.GetInt("teaCount_saladBar")+1);
 				
 				if(PlayerPrefs.GetInt("teaCount_saladBar")<3)
 				{
@@ -1088,9 +1056,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -hotTeaMachine_buyChargers[PlayerPrefs.GetInt("hotTeaCount_saladBar")];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int qq = PlayerPrefs.GetInt("hotTeaCount_saladBar");
-				qq = qq +1;
-				PlayerPrefs.SetInt("hotTeaCount_saladBar",qq);
+				PlayerPrefs.SetInt("hotTeaCount_saladBar",PlayerPrefs.GetInt("hotTeaCount_saladBar")+1);
 				
 				if(PlayerPrefs.GetInt("hotTeaCount_saladBar")<1)
 				{
@@ -1124,9 +1090,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				ccAmount = ccAmount -FryMachine_buyCharge[PlayerPrefs.GetInt("frenchFryCount_saladBar")];
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
-				int rr = PlayerPrefs.GetInt("frenchFryCount_saladBar");
-				rr = rr +1;
-				PlayerPrefs.SetInt("frenchFryCount_saladBar",rr);
+				PlayerPrefs.SetInt("frenchFryCount_saladBar",PlayerPrefs.GetInt("frenchFryCount_saladBar")+1);
 				
 				// The next price is shown only while another machine can still be bought.
 				if(PlayerPrefs.GetInt("frenchFryCount_saladBar")<3)
@@ -1164,9 +1128,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccAmount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int ss = PlayerPrefs.GetInt("isCandy1_count_saladBar");
-			ss = ss +9;
-			PlayerPrefs.SetInt("isCandy1_count_saladBar",ss);
+			PlayerPrefs.SetInt("isCandy1_count_saladBar",PlayerPrefs.GetInt("isCandy1_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy1_Bought_saladBar",true);
 			
 			Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy cupcake/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("isCandy1_count_saladBar").ToString();
@@ -1179,9 +1141,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccaCount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int ss = PlayerPrefs.GetInt("isCandy1_count_saladBar");
-			ss = ss +9;
-			PlayerPrefs.SetInt("isCandy1_count_saladBar",ss);
+			PlayerPrefs.SetInt("isCandy1_count_saladBar",PlayerPrefs.GetInt("isCandy1_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy1_Bought_saladBar",true);
 			// Once the candy is bought, the row switches to the repeat price.
 			Panel_items.transform.FindChild("Scroll View/Container/Page_1/buy cupcake/PriceTag/Price").gameObject.GetComponent<UILabel>().text =cupcake_buyCharger.ToString();
@@ -1203,9 +1163,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccAmount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int tt = PlayerPrefs.GetInt("isCandy2_count_saladBar");
-			tt = tt +9;
-			PlayerPrefs.SetInt("isCandy2_count_saladBar",tt);
+			PlayerPrefs.SetInt("isCandy2_count_saladBar",PlayerPrefs.GetInt("isCandy2_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy2_Bought_saladBar",true);
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy gugiya/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("isCandy2_count_saladBar").ToString();
 		}
@@ -1217,9 +1175,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccaCount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int tt = PlayerPrefs.GetInt("isCandy2_count_saladBar");
-			tt = tt +9;
-			PlayerPrefs.SetInt("isCandy2_count_saladBar",tt);
+			PlayerPrefs.SetInt("isCandy2_count_saladBar",PlayerPrefs.GetInt("isCandy2_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy2_Bought_saladBar",true);
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy gugiya/PriceTag/Price").gameObject.GetComponent<UILabel>().text =gujia_buyCharger.ToString();
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy gugiya/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("isCandy2_count_saladBar").ToString();
@@ -1240,9 +1196,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccAmount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int uu = PlayerPrefs.GetInt("isCandy3_count_saladBar");
-			uu = uu +9;
-			PlayerPrefs.SetInt("isCandy3_count_saladBar",uu);
+			PlayerPrefs.SetInt("isCandy3_count_saladBar",PlayerPrefs.GetInt("isCandy3_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy3_Bought_saladBar",true);
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy corn/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("isCandy3_count_saladBar").ToString();
 		}
@@ -1257,9 +1211,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 			PlayerPrefs.SetInt("Total_Cash",ccaCount);
 			total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 			
-			int uu = PlayerPrefs.GetInt("isCandy3_count_saladBar");
-			uu = uu +9;
-			PlayerPrefs.SetInt("isCandy3_count_saladBar",uu);
+			PlayerPrefs.SetInt("isCandy3_count_saladBar",PlayerPrefs.GetInt("isCandy3_count_saladBar")+9);
 			PlayerPrefsX.SetBool("isCandy3_Bought_saladBar",true);
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy corn/PriceTag/Price").gameObject.GetComponent<UILabel>().text =corn_buyCharge.ToString();
 			Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy corn/Badge/BadgeLabel").gameObject.GetComponent<UILabel>().text =PlayerPrefs.GetInt("isCandy3_count_saladBar").ToString();
@@ -1506,9 +1458,7 @@ public class Store_Manager_saladBar : MonoBehaviour {
 				PlayerPrefs.SetInt("Total_Cash",ccAmount);
 				total_cash_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Total_Cash").ToString();
 				
-				int ss = PlayerPrefs.GetInt("plateCount_saladBar");
-				ss = ss +1;
-				PlayerPrefs.SetInt("plateCount_saladBar",ss);
+				PlayerPrefs.SetInt("plateCount_saladBar",PlayerPrefs.GetInt("plateCount_saladBar")+1);
 				if(PlayerPrefs.GetInt("plateCount_saladBar")<6)
 				{
 					Panel_items.transform.FindChild("Scroll View/Container/Page_2/buy_plate/PriceTag/Price").gameObject.GetComponent<UILabel>().text =  plateCharges[PlayerPrefs.GetInt("plateCount_saladBar")-1].ToString();

@@ -1,6 +1,4 @@
-#region
 using UnityEngine;
-#endregion
 
 /// <summary>
 /// Drink machine tap handler. The same script sits on both machines, and the object's name picks

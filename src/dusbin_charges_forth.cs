@@ -14,10 +14,6 @@ public class dusbin_charges_forth : MonoBehaviour
 
 	private int charger_amount;
 
-	public dusbin_charges_forth()
-	{
-	}
-
 	private IEnumerator charge_anim()
 	{
 		// Each binning keeps its own fee: a dish binned while this one waits overwrites the field.
@@ -34,7 +30,7 @@ public class dusbin_charges_forth : MonoBehaviour
 			// Reloads the saved total before subtracting, so the stored value rather than the
 			// in-memory copy is what gets charged.
 			manager.totalCash = PlayerPrefs.GetInt("Total_Cash");
-			manager.totalCash += -charger_amount;
+			manager.totalCash -= charger_amount;
 			PlayerPrefs.SetInt("Total_Cash", manager.totalCash);
 			// Decrements one unit at a time; the label ends at the same value a single subtraction
 			// would give.
@@ -63,7 +59,7 @@ public class dusbin_charges_forth : MonoBehaviour
 		barFill = GameObject.Find("BarFill");
 		current_cash = GameObject.Find("current_cash");
 		// Expects a child named "charge"; its GUIText holds the fee as a whole number.
-		charge = base.transform.FindChild("charge").gameObject;
+		charge = transform.FindChild("charge").gameObject;
 		total_Cash = GameObject.Find("total_cash");
 		charge.SetActive(false);
 	}
@@ -182,7 +178,7 @@ public class dusbin_charges_forth : MonoBehaviour
 			// Accumulates the fee as soon as a dish is binned, even when charge_anim later finds
 			// too little cash and charges nothing.
 			PlayerPrefs.SetInt("dustbin_charges", PlayerPrefs.GetInt("dustbin_charges") + charger_amount);
-			base.StartCoroutine("charge_anim");
+			StartCoroutine("charge_anim");
 		}
 	}
 

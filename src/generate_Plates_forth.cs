@@ -50,7 +50,7 @@ public class generate_Plates_forth : MonoBehaviour
 		{
 			plate4.tag = "empty";
 		}
-		base.StartCoroutine("generate_plate_movement");
+		StartCoroutine("generate_plate_movement");
 	}
 
 	/// <summary>
@@ -64,46 +64,46 @@ public class generate_Plates_forth : MonoBehaviour
 			// Tag is set before instantiating so a second tap in the same frame sees the slot
 			// taken.
 			plate1.tag = "filled";
-			Plate_1 = UnityEngine.Object.Instantiate(Plate_P) as GameObject;
+			Plate_1 = Instantiate(Plate_P) as GameObject;
 			Plate_1.transform.position = plate1.transform.position;
 			Plate_1.transform.localScale = plate1.transform.localScale;
-			Plate_1.transform.parent = base.transform;
+			Plate_1.transform.parent = transform;
 			Plate_1.name = "plate1";
 			NewSoundController.Static.Play_platePlacing();
-			base.StartCoroutine(plate_popUp(Plate_1, plate1));
+			StartCoroutine(plate_popUp(Plate_1, plate1));
 		}
 		else if (plate1.tag == "filled" && plate2.tag == "empty" && PlayerPrefs.GetInt("plateCount_forth") > 1)
 		{
 			plate2.tag = "filled";
-			Plate_2 = UnityEngine.Object.Instantiate(Plate_P) as GameObject;
+			Plate_2 = Instantiate(Plate_P) as GameObject;
 			Plate_2.transform.position = plate2.transform.position;
 			Plate_2.transform.localScale = plate2.transform.localScale;
-			Plate_2.transform.parent = base.transform;
+			Plate_2.transform.parent = transform;
 			Plate_2.name = "plate2";
 			NewSoundController.Static.Play_platePlacing();
-			base.StartCoroutine(plate_popUp(Plate_2, plate2));
+			StartCoroutine(plate_popUp(Plate_2, plate2));
 		}
 		else if (plate1.tag == "filled" && plate2.tag == "filled" && plate3.tag == "empty" && PlayerPrefs.GetInt("plateCount_forth") > 2)
 		{
 			plate3.tag = "filled";
-			Plate_3 = UnityEngine.Object.Instantiate(Plate_P) as GameObject;
+			Plate_3 = Instantiate(Plate_P) as GameObject;
 			Plate_3.transform.position = plate3.transform.position;
 			Plate_3.transform.localScale = plate3.transform.localScale;
 			NewSoundController.Static.Play_platePlacing();
-			Plate_3.transform.parent = base.transform;
+			Plate_3.transform.parent = transform;
 			Plate_3.name = "plate3";
-			base.StartCoroutine(plate_popUp(Plate_3, plate3));
+			StartCoroutine(plate_popUp(Plate_3, plate3));
 		}
 		else if (plate1.tag == "filled" && plate2.tag == "filled" && plate3.tag == "filled" && plate4.tag == "empty" && PlayerPrefs.GetInt("plateCount_forth") > 3)
 		{
 			plate4.tag = "filled";
-			Plate_4 = UnityEngine.Object.Instantiate(Plate_P) as GameObject;
+			Plate_4 = Instantiate(Plate_P) as GameObject;
 			Plate_4.transform.position = plate4.transform.position;
 			Plate_4.transform.localScale = plate4.transform.localScale;
 			NewSoundController.Static.Play_platePlacing();
-			Plate_4.transform.parent = base.transform;
+			Plate_4.transform.parent = transform;
 			Plate_4.name = "plate4";
-			base.StartCoroutine(plate_popUp(Plate_4, plate4));
+			StartCoroutine(plate_popUp(Plate_4, plate4));
 		}
 		else
 		{
@@ -111,7 +111,7 @@ public class generate_Plates_forth : MonoBehaviour
 			NewSoundController.Static.Play_invalidItemTouch();
 		}
 		yield return new WaitForSeconds(0f);
-		base.StopCoroutine("generate_plate_movement");
+		StopCoroutine("generate_plate_movement");
 	}
 
 	private void OnMouseDown()
@@ -140,6 +140,6 @@ public class generate_Plates_forth : MonoBehaviour
 		yield return new WaitForSeconds(0.08f);
 		// Snaps back to the slot's scale, undoing any drift from the relative steps.
 		selected_plate.transform.localScale = selectedParent.transform.localScale;
-		base.StopCoroutine("plate_popUp");
+		StopCoroutine("plate_popUp");
 	}
 }

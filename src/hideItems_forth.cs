@@ -1,6 +1,4 @@
-#region
 using UnityEngine;
-#endregion
 
 /// <summary>
 /// Shows or locks the level's purchasable items from saved flags and counts. Every array must be

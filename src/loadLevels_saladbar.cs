@@ -198,18 +198,10 @@ public class loadLevels_saladBar : MonoBehaviour {
 		{
 			paused_prompt.SetActive(false);
 			Time.timeScale = 1f;
-			int temp_count = 0;
 			// The result waits until no object tagged "cash" is left on the counter, so cash still
 			// lying around can change the outcome. This check repeats every frame until the count
 			// is zero.
-			GameObject[] temp_arr  = GameObject.FindGameObjectsWithTag("cash");
-			 
-			foreach(GameObject temp in temp_arr )
-			{
-				temp_count++;
-			}
-			
-		       if(temp_count == 0)
+		       if(GameObject.FindGameObjectsWithTag("cash").Length == 0)
 			{
 				StopCoroutine("timer");
 				isLevelComplete = true;
@@ -257,14 +249,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 		{
 			paused_prompt.SetActive(false);
 			Time.timeScale = 1f;
-			int temp_count = 0;
-			GameObject[] temp_arr  = GameObject.FindGameObjectsWithTag("cash");
-			 
-			foreach(GameObject temp in temp_arr )
-			{
-				temp_count++;
-			}
-			if(temp_count == 0)
+			if(GameObject.FindGameObjectsWithTag("cash").Length == 0)
 			{
 				isLevelComplete = true;
 				// Clearing the flags keeps the failure branch from running again on later frames.
@@ -335,9 +320,6 @@ public class loadLevels_saladBar : MonoBehaviour {
 		
 		levelstardata_saladBar.Level_no_arraySaladBar = PlayerPrefsX.GetIntArray("Level_no_arraySaladBar");
 		
-		int temp_counter = 0;
-		
-
 		// The bare level number on the complete window is read back, then incremented to get the
 		// next level.
 		level_saladBar.selected_level = System.Convert.ToInt32(levelCompletePrompt.transform.FindChild("prompt/level_no").gameObject.GetComponent<UILabel>().text);
@@ -521,9 +503,6 @@ public class loadLevels_saladBar : MonoBehaviour {
 		paused_prompt.SetActive(false);
 		Time.timeScale = 1f;
 		
-
-		GameObject InGamePanel = GameObject.Find("InGamePanel");
-		
 		PuddingBtn.SetActive(false);
 		PuddingBuy_inGame.SetActive(false);
 		paused_prompt.SetActive(false);
@@ -536,14 +515,14 @@ public class loadLevels_saladBar : MonoBehaviour {
 		levelCompletePrompt.transform.FindChild("prompt/YourscoreValue").gameObject.GetComponent<UILabel>().text = onCashClick_saladBar.currentCashAmount.ToString();
 		
 		
-		(levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>() as Collider).enabled = false;
-		(levelCompletePrompt.transform.FindChild("prompt/home").gameObject.GetComponent<BoxCollider>() as Collider).enabled = false;
-		(levelCompletePrompt.transform.FindChild("prompt/next").gameObject.GetComponent<BoxCollider>() as Collider).enabled = false;
+		levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>().enabled = false;
+		levelCompletePrompt.transform.FindChild("prompt/home").gameObject.GetComponent<BoxCollider>().enabled = false;
+		levelCompletePrompt.transform.FindChild("prompt/next").gameObject.GetComponent<BoxCollider>().enabled = false;
 		
 		//replay
 		if(level_saladBar.selected_level==50)
 		{	
-			(levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>() as Collider).enabled = false;
+			levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>().enabled = false;
 			// On level 50 the replay button takes the next button's place and next is hidden, so
 			// no next level can be started from here.
 			levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.transform.position = levelCompletePrompt.transform.FindChild("prompt/next").gameObject.transform.position;
@@ -739,9 +718,9 @@ public class loadLevels_saladBar : MonoBehaviour {
 		
 		
 		
-		(levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>() as Collider).enabled = true;
-		(levelCompletePrompt.transform.FindChild("prompt/home").gameObject.GetComponent<BoxCollider>() as Collider).enabled = true;
-		(levelCompletePrompt.transform.FindChild("prompt/next").gameObject.GetComponent<BoxCollider>() as Collider).enabled = true;
+		levelCompletePrompt.transform.FindChild("prompt/replay").gameObject.GetComponent<BoxCollider>().enabled = true;
+		levelCompletePrompt.transform.FindChild("prompt/home").gameObject.GetComponent<BoxCollider>().enabled = true;
+		levelCompletePrompt.transform.FindChild("prompt/next").gameObject.GetComponent<BoxCollider>().enabled = true;
 	
 		
 		StartCoroutine("startAdd");
@@ -888,7 +867,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 		// spawns the first customer, with the roti and tea colliders disabled.
 		GameObject.Find("customers_generate").GetComponent<customer_generator_saladBar>().generateCustomer_1();
 		
-		(btn.transform.parent.gameObject as GameObject).SetActive(false);
+		btn.transform.parent.gameObject.SetActive(false);
 	}
 	
 	void nextTut_2(GameObject btn)
@@ -898,7 +877,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 		string tutNo = btn.transform.parent.name.Replace("tut_",string.Empty);
 		
 		
-		(btn.transform.parent.gameObject as GameObject).SetActive(false);
+		btn.transform.parent.gameObject.SetActive(false);
 		tutorial_panel.transform.GetChild(int.Parse(tutNo)).gameObject.SetActive(true);
 		GameObject.Find("roti_Generator").GetComponent<BoxCollider>().enabled = true;
 	}
@@ -906,10 +885,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 	void nextTut_3(GameObject btn)
 	{
 		
-		string tutNo = btn.transform.parent.name.Replace("tut_",string.Empty);
-		
-		
-		(btn.transform.parent.gameObject as GameObject).SetActive(false);
+		btn.transform.parent.gameObject.SetActive(false);
 		
 		GameObject.Find("customers_generate").GetComponent<customer_generator_saladBar>().generateCustomer_1();
 	}

@@ -1,8 +1,6 @@
-#region
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-#endregion
 
 /// <summary>
 /// Cash pickup left by a customer. The object's name ("1" to "4") picks which customer slot is

@@ -5,11 +5,6 @@ using UnityEngine;
 /// </summary>
 public class tip : MonoBehaviour 
 {
-	public tip()
-	{
-
-	}
-	
 	// Use this for initialization
 	void Start () 
 	{
