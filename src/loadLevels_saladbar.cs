@@ -28,7 +28,7 @@ public class loadLevels_saladBar : MonoBehaviour {
 	private GameObject BarFill;
 	private bool temp1 = false;
 	private GameObject InGamePanel;
-	private System.DateTime installationDate;
+	private System.DateTime pack4BuyingDate;
 	private System.DateTime currentDate;
 	public GameObject PuddingBuy_inGame,PuddingBtn;
 	
@@ -663,12 +663,12 @@ public class loadLevels_saladBar : MonoBehaviour {
 			// value makes Convert throw here.
 			long temp = Convert.ToInt64(PlayerPrefs.GetString("Pack4BuyingTime"));
 			
-			installationDate = DateTime.FromBinary(  temp );
+			pack4BuyingDate = DateTime.FromBinary(  temp );
 			
 			currentDate = DateTime.Now.Date;
 			// Both sides are whole dates, so the difference is a whole number of days in minutes.
 			// Within 240 minutes, only a purchase date of today passes.
-			TimeSpan difference = currentDate.Subtract ( installationDate.Date  );
+			TimeSpan difference = currentDate.Subtract ( pack4BuyingDate.Date  );
 			
 			int get_mint = Convert.ToInt32(difference.TotalMinutes);
 			
